@@ -228,7 +228,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             {
                 try
                 {
-                    client = new TcpClient("192.168.24.1", 2469);
+                    client = new TcpClient(ParametrosComuns.ipAP_ECG, ParametrosComuns.portServ);
 
                     if (client.Connected)
                     {
@@ -536,8 +536,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 }
                 if (derivs.Contains("aVR"))
                 {
-                    // aVR is computed as (II - I)/2 - I.
-                    this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Perif[3], DifArray(DivArray(DifArray(Parametros.Param_Plot.canalECG[1], Parametros.Param_Plot.canalECG[0]), 2), Parametros.Param_Plot.canalECG[0]));
+                    // aVR is computed as (II - I)/2 - II, that is -(I + II)/2.
+                    this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Perif[3], DifArray(DivArray(DifArray(Parametros.Param_Plot.canalECG[1], Parametros.Param_Plot.canalECG[0]), 2), Parametros.Param_Plot.canalECG[1]));
                     
                     Parametros.Param_Plot.labelDeriv_Perif[3] = "aVR".ToString();
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Perif[3]);
@@ -668,7 +668,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     }
                     if (derivs.Contains("aVR"))
                     {
-                        this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Perif[3], DifArray(DivArray(DifArray(Parametros.Param_Plot.canalECG[1], Parametros.Param_Plot.canalECG[0]), 2), Parametros.Param_Plot.canalECG[0]));
+                        this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Perif[3], DifArray(DivArray(DifArray(Parametros.Param_Plot.canalECG[1], Parametros.Param_Plot.canalECG[0]), 2), Parametros.Param_Plot.canalECG[1]));
                         ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Perif[3]);
                     }
                     if (derivs.Contains("aVL"))

@@ -333,6 +333,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                                                             0,
                                                             panel_Plot.Size.Width,
                                                             panel_Plot.Size.Height));
+            RotinasDiversas.desenhaFilhos(panel_Plot, bmp_Plot, Point.Empty);
 
             // Each lead label is drawn again over the capture, at its own location inside
             // panel_Plot.

@@ -144,7 +144,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     // The constructor connects synchronously, so a refused or unreachable host
                     // throws and the empty catch leaves the state at 2. The timer keeps running,
                     // so the next tick tries again.
-                    client = new TcpClient("192.168.24.1", 2469);
+                    client = new TcpClient(ParametrosComuns.ipAP_ECG, ParametrosComuns.portServ);
 
                     if (client.Connected == true)
                     {

@@ -309,7 +309,15 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             Bitmap screenshotplot = new Bitmap(panel_Plot.Width, heightSaveBitmap);
             panel_Plot.DrawToBitmap(screenshotplot, new Rectangle(0, 0, panel_Plot.Size.Width, heightSaveBitmap));
+            RotinasDiversas.desenhaFilhos(panel_Plot, screenshotplot, Point.Empty);
             lbl_Deriv.DrawToBitmap(screenshotplot, new Rectangle(lbl_Deriv.Location.X, lbl_Deriv.Location.Y, lbl_Deriv.Size.Width, lbl_Deriv.Height));
+            // The name panel lies below panel_Plot, not inside it, so it is drawn into the added
+            // height on its own.
+            if (txtBox_NomePaciente.Text != "")
+            {
+                panel_NomePaciente.DrawToBitmap(screenshotplot, new Rectangle(new Point(panel_NomePaciente.Left, panel_Plot.Height), panel_NomePaciente.Size));
+                RotinasDiversas.desenhaFilhos(panel_NomePaciente, screenshotplot, new Point(panel_NomePaciente.Left, panel_Plot.Height));
+            }
 
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.InitialDirectory = "c:\\";

@@ -376,7 +376,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 info_BeepTime = 300;
             /// <summary>
             /// Fixed 8 × 8100 and 4 × 8100 grids, separate from Param_Plot.canalECG and
-            /// BLT_MiviBex.derivECG. calculaDerivacoes reads rows 0 and 1 of this canalECG.
+            /// BLT_MiviBex.derivECG. Nothing reads or writes them.
             /// </summary>
             private static float[,]
                 info_canalECG = new float[8, BLT_MiviBex.numAmostrasTotal],

@@ -4,7 +4,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
     {
         public static byte[] dadoFrames { get { return info_dadoFrames; } set { info_dadoFrames = value; } }
 
-        public const string ipAP_ECG = "192.168.24.1";        
+        public static string ipAP_ECG { get { return Properties.Settings.Default.ipAP_ECG; } }
         public const int portServ = 2469;
 
         /// <summary>

@@ -1,7 +1,9 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 
 
 
@@ -80,8 +82,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
             float derivT = 0, derivV4 = 0;
             
             // Example with canalECG[0] = 100 and [1] = 300: lead 0 = 200, lead 1 = 200 / 2 - 300 =
-            // -200. Leads 2 and 3 take Derivacoes.canalECG rows 0 and 1 minus half of the other
-            // channel.
+            // -200. Leads 2 and 3 take canalECG[0] and [1] minus half of the other channel: aVL =
+            // I - II/2 and aVF = II - I/2, as in Form1.
             for (int indice = 0; indice < numAmostras; ++indice)
             {
                 Parametros.BLT_MiviBex.derivECG[0][indice] = (Parametros.Param_Plot.canalECG[1][indice] - Parametros.Param_Plot.canalECG[0][indice]);
@@ -89,10 +91,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
                 Parametros.BLT_MiviBex.derivECG[1][indice] = (derivT / 2 - Parametros.Param_Plot.canalECG[1][indice]);
 
-                derivV4 = Parametros.Derivacoes.canalECG[0,indice] - Parametros.Param_Plot.canalECG[1][indice] / 2;
+                derivV4 = Parametros.Param_Plot.canalECG[0][indice] - Parametros.Param_Plot.canalECG[1][indice] / 2;
                 Parametros.BLT_MiviBex.derivECG[2][indice] = derivV4;
 
-                Parametros.BLT_MiviBex.derivECG[3][indice] = Parametros.Derivacoes.canalECG[1,indice] - Parametros.Param_Plot.canalECG[0][indice] / 2;
+                Parametros.BLT_MiviBex.derivECG[3][indice] = Parametros.Param_Plot.canalECG[1][indice] - Parametros.Param_Plot.canalECG[0][indice] / 2;
             }
         }
 
@@ -245,6 +247,38 @@ namespace Aplicativo_ECG_QUADENIA_PC
             }
 
             bw.Close();
+        }
+
+        /// <summary>
+        /// Reads a file written by gravaArquivoECG back into ParametrosComuns.dadoFrames. A file of
+        /// another size than 129600 bytes is refused: false, and dadoFrames is left as it was.
+        /// </summary>
+        public static bool leArquivoECG(string caminho)
+        {
+            byte[] dados = File.ReadAllBytes(caminho);
+
+            if (dados.Length != ParametrosComuns.dadoFrames.Length)
+                return false;
+
+            ParametrosComuns.dadoFrames = dados;
+            return true;
+        }
+
+        /// <summary>
+        /// Draws the children of pai, and theirs, into bmp, each at its place plus origem, the
+        /// last added first. DrawToBitmap draws the controls inside the one captured on Windows,
+        /// but only the control itself under Mono; drawing them again changes nothing on Windows.
+        /// </summary>
+        public static void desenhaFilhos(Control pai, Bitmap bmp, Point origem)
+        {
+            for (int i = pai.Controls.Count - 1; i >= 0; i--)
+            {
+                Control filho = pai.Controls[i];
+                Point posicao = new Point(origem.X + filho.Left, origem.Y + filho.Top);
+
+                filho.DrawToBitmap(bmp, new Rectangle(posicao, filho.Size));
+                desenhaFilhos(filho, bmp, posicao);
+            }
         }
 
         /// <summary>

@@ -12,5 +12,14 @@ namespace Aplicativo_ECG_QUADENIA_PC.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("192.168.24.1")]
+        public string ipAP_ECG {
+            get {
+                return ((string)(this["ipAP_ECG"]));
+            }
+        }
     }
 }

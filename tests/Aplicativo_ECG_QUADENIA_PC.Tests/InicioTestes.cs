@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Aplicativo_ECG_QUADENIA_PC.Tests
+{
+    public class InicioTestes : IDisposable
+    {
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("ECG_BLUETOOTH_DISPOSITIVOS", null);
+            Tela.Limpa();
+        }
+
+        [Fact]
+        public void Form2_abre_cada_tela_e_se_esconde()
+        {
+            Form2 inicio = Tela.Na(() => { Form2 f = new Form2(); f.Show(); return f; });
+            Tela.Clica(inicio, "btn_TempoReal");
+            Form1 aoVivo = Tela.Aberta<Form1>();
+            Assert.NotNull(aoVivo);
+            Assert.False(Tela.Na(() => inicio.Visible));
+            Assert.Equal("LIGAR BEEP", Tela.Na(() => Tela.Campo<Button>(aoVivo, "btn_DesligBeep").Text));
+
+            inicio = Tela.Na(() => { Form2 f = new Form2(); f.Show(); return f; });
+            Tela.Clica(inicio, "btn_ReceberExame");
+            Assert.NotNull(Tela.Aberta<Form6>());
+
+            inicio = Tela.Na(() => { Form2 f = new Form2(); f.Show(); return f; });
+            Tela.Na(() => Tela.Campo<CheckBox>(inicio, "chk_Bluetooth").Checked = true);
+            Tela.Clica(inicio, "btn_ReceberExame");
+            Assert.NotNull(Tela.Aberta<Form4>());
+        }
+
+        [Fact]
+        public void Form4_sem_interface_bluetooth_avisa_e_volta_ao_Form2()
+        {
+            Form2 inicio = Tela.Na(() => { Form2 f = new Form2(); f.Show(); return f; });
+            Tela.Na(() => Tela.Campo<CheckBox>(inicio, "chk_Bluetooth").Checked = true);
+            Tela.Clica(inicio, "btn_ReceberExame");
+            Form4 bluetooth = Tela.Aberta<Form4>();
+
+            Tela.Espera(() => bluetooth.IsDisposed && Tela.Aberta<Form2>() != null, 10, "a volta ao Form2");
+            Assert.Equal(new[] { "Não EXISTE INTERFACE BLUETOOTH neste PC !!!" }, Tela.Mensagens);
+        }
+    }
+}

@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Aplicativo_ECG_QUADENIA_PC.Tests
+{
+    /// <summary>
+    /// Runs the program's forms on one UI thread with its own message loop, as the program does.
+    /// Message boxes are closed as they open and their texts kept; a file dialog is answered with
+    /// the file set in Arquivo.
+    /// </summary>
+    static class Tela
+    {
+        private static readonly object trava = new object();
+        private static Control alvo;
+
+        public static readonly List<string> Mensagens = new List<string>();
+
+        public static string Arquivo;
+
+        private static Control Alvo
+        {
+            get
+            {
+                lock (trava)
+                {
+                    if (alvo == null)
+                    {
+                        ManualResetEvent pronto = new ManualResetEvent(false);
+                        Thread ui = new Thread(() =>
+                        {
+                            Control controle = new Control();
+                            IntPtr criaJanela = controle.Handle;
+                            System.Windows.Forms.Timer vigia = new System.Windows.Forms.Timer { Interval = 100 };
+                            vigia.Tick += (s, e) => Vigia();
+                            vigia.Start();
+                            alvo = controle;
+                            pronto.Set();
+                            while (true)
+                            {
+                                Application.Run();
+                            }
+                        });
+                        ui.IsBackground = true;
+                        ui.Start();
+                        pronto.WaitOne();
+                    }
+                    return alvo;
+                }
+            }
+        }
+
+        public static T Na<T>(Func<T> acao)
+        {
+            return (T)Alvo.Invoke(acao);
+        }
+
+        public static void Na(Action acao)
+        {
+            Alvo.Invoke(acao);
+        }
+
+        /// <summary>
+        /// Waits, with the UI thread free, until the condition holds there.
+        /// </summary>
+        public static void Espera(Func<bool> condicao, int segundos, string oQue)
+        {
+            Stopwatch relogio = Stopwatch.StartNew();
+            while (!Na(condicao))
+            {
+                Assert.True(relogio.Elapsed.TotalSeconds < segundos, "Esperava: " + oQue);
+                Thread.Sleep(100);
+            }
+        }
+
+        public static T Aberta<T>() where T : Form
+        {
+            return Na(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible));
+        }
+
+        public static T Campo<T>(object objeto, string nome)
+        {
+            return (T)objeto.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(objeto);
+        }
+
+        public static void Clica(Form form, string botao)
+        {
+            Na(() => Campo<Button>(form, botao).PerformClick());
+        }
+
+        /// <summary>
+        /// Closes what a test left open, without the FormClosed of Form2 that ends the program.
+        /// </summary>
+        public static void Limpa()
+        {
+            Na(() =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    f.Dispose();
+                }
+            });
+            Mensagens.Clear();
+            Arquivo = null;
+        }
+
+        private static void Vigia()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                string tipo = f.GetType().Name;
+                if (tipo == "MessageBoxForm" && f.Visible)
+                {
+                    Mensagens.Add(Campo<string>(f, "msgbox_text"));
+                    f.Close();
+                }
+                else if (tipo == "DialogForm" && f.Visible && Arquivo != null)
+                {
+                    object dialogo = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                    FieldInfo nome = typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic);
+                    FieldInfo botao = typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic);
+                    ((ComboBox)nome.GetValue(dialogo)).Text = Arquivo;
+                    Arquivo = null;
+                    ((Button)botao.GetValue(dialogo)).PerformClick();
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// The recorder's stand-in, started in one mode on 127.0.0.1 for the length of a test.
+    /// </summary>
+    class Gravador : IDisposable
+    {
+        private readonly Process processo;
+
+        public Gravador(string modo, int porta, int bpm)
+        {
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(Gravador).Assembly.Location), "SimuladorECG.exe");
+            processo = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + modo + " " + porta + " " + bpm)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            Assert.Contains("simulado", processo.StandardOutput.ReadLine());
+            processo.OutputDataReceived += (s, e) => { lock (Saida) Saida.Add(e.Data); };
+            processo.BeginOutputReadLine();
+        }
+
+        public readonly List<string> Saida = new List<string>();
+
+        public void Dispose()
+        {
+            processo.Kill();
+            processo.WaitForExit();
+        }
+    }
+}
