@@ -13,7 +13,8 @@ using Xunit;
 namespace Aplicativo_ECG_QUADENIA_PC.Tests
 {
     /// <summary>
-    /// Runs the program's forms on one UI thread with its own message loop, as the program does.
+    /// Runs the program's forms on one UI thread with its own message loop, as the program does,
+    /// with the device address setting pointed at this machine.
     /// Message boxes are closed as they open and their texts kept; a file dialog is answered with
     /// the file set in Arquivo.
     /// </summary>
@@ -34,6 +35,8 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
                 {
                     if (alvo == null)
                     {
+                        // The recorder's stand-in listens on this machine.
+                        Properties.Settings.Default["ipAP_ECG"] = "127.0.0.1";
                         ManualResetEvent pronto = new ManualResetEvent(false);
                         Thread ui = new Thread(() =>
                         {
@@ -98,9 +101,19 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
 
         /// <summary>
         /// Closes what a test left open, without the FormClosed of Form2 that ends the program.
+        /// A test that connects Form1 ends its recorder's stand-in first.
         /// </summary>
         public static void Limpa()
         {
+            // Form1's threads stop on their own once the connection drops; they use its controls
+            // until then.
+            foreach (Form1 aoVivo in Na(() => Application.OpenForms.OfType<Form1>().ToList()))
+            {
+                foreach (string nome in new[] { "threadRX_BLT", "threadPlotaDerivs" })
+                {
+                    Campo<Thread>(aoVivo, nome)?.Join(20000);
+                }
+            }
             Na(() =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
@@ -144,22 +157,26 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
 
         public Gravador(string modo, int porta, int bpm)
         {
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(Gravador).Assembly.Location), "SimuladorECG.exe");
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimuladorECG.exe");
             processo = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + modo + " " + porta + " " + bpm)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            Assert.Contains("simulado", processo.StandardOutput.ReadLine());
-            processo.OutputDataReceived += (s, e) => { lock (Saida) Saida.Add(e.Data); };
-            processo.BeginOutputReadLine();
+            string primeiraLinha = processo.StandardOutput.ReadLine();
+            if (primeiraLinha == null || !primeiraLinha.Contains("simulado"))
+            {
+                Dispose();
+                Assert.Fail("O simulador não iniciou na porta " + porta);
+            }
         }
-
-        public readonly List<string> Saida = new List<string>();
 
         public void Dispose()
         {
-            processo.Kill();
+            if (!processo.HasExited)
+            {
+                processo.Kill();
+            }
             processo.WaitForExit();
         }
     }
