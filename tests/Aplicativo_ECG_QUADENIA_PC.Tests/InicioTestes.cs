@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,9 +14,12 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
         }
 
         [Fact]
-        public void Form2_abre_cada_tela_e_se_esconde()
+        public void O_programa_comeca_no_Form2_que_abre_cada_tela_e_se_esconde()
         {
-            Form2 inicio = Tela.Na(() => { Form2 f = new Form2(); f.Show(); return f; });
+            MethodInfo main = typeof(Form2).Assembly.EntryPoint;
+            Tela.Depois(() => main.Invoke(null, null));
+            Tela.Espera(() => Tela.Aberta<Form2>() != null, 10, "o Form2");
+            Form2 inicio = Tela.Aberta<Form2>();
             Tela.Clica(inicio, "btn_TempoReal");
             Form1 aoVivo = Tela.Aberta<Form1>();
             Assert.NotNull(aoVivo);

@@ -72,6 +72,14 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
         }
 
         /// <summary>
+        /// Runs on the UI thread without waiting, for what runs a message loop of its own there.
+        /// </summary>
+        public static void Depois(Action acao)
+        {
+            Alvo.BeginInvoke(acao);
+        }
+
+        /// <summary>
         /// Waits, with the UI thread free, until the condition holds there.
         /// </summary>
         public static void Espera(Func<bool> condicao, int segundos, string oQue)
