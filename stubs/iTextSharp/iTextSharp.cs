@@ -53,7 +53,6 @@ namespace iTextSharp.text
     {
         private readonly List<Image> imagens = new List<Image>();
         private Rectangle pagina = new Rectangle(595, 842);
-        private bool aberto;
 
         public float LeftMargin { get; } = 36;
 
@@ -71,17 +70,15 @@ namespace iTextSharp.text
             return true;
         }
 
+        /// <summary>
+        /// The page is written on Close, with the size set by then.
+        /// </summary>
         public void Open()
         {
-            aberto = true;
         }
 
         public bool Add(Image element)
         {
-            if (!aberto)
-            {
-                throw new IOException("The document is not open.");
-            }
             imagens.Add(element);
             return true;
         }
@@ -92,11 +89,6 @@ namespace iTextSharp.text
         /// </summary>
         public void Close()
         {
-            if (!aberto || Saida == null)
-            {
-                return;
-            }
-            aberto = false;
             PdfDocument pdf = new PdfDocument();
             PdfPage page = pdf.AddPage();
             page.Width = XUnit.FromPoint(pagina.Width);

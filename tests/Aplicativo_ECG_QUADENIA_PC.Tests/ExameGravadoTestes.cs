@@ -54,11 +54,6 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             return inicio;
         }
 
-        private static string Texto(Form form, string rotulo)
-        {
-            return Tela.Na(() => Tela.Campo<Label>(form, rotulo).Text);
-        }
-
         [Fact]
         public void Exame_gravado_abre_no_Form3_com_nome_e_BPM()
         {
@@ -66,9 +61,9 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             Tela.Espera(() => Tela.Aberta<Form3>() != null, 10, "o Form3");
             Form3 doze = Tela.Aberta<Form3>();
 
-            Assert.Equal("Arquivo Lido:", Texto(doze, "lbl_Label_ArqRX"));
-            Assert.Equal("exame_01.dat", Texto(doze, "lbl_ArqRX"));
-            Assert.Equal("75", Texto(doze, "lbl_BPM"));
+            Assert.Equal("Arquivo Lido:", Tela.Texto(doze, "lbl_Label_ArqRX"));
+            Assert.Equal("exame_01.dat", Tela.Texto(doze, "lbl_ArqRX"));
+            Assert.Equal("75", Tela.Texto(doze, "lbl_BPM"));
             Assert.Equal(1000f, Parametros.Param_Plot.canalECG[1][201]);
         }
 
@@ -79,9 +74,9 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             Tela.Espera(() => Tela.Aberta<Form9>() != null, 10, "o Form9");
             Form9 uma = Tela.Aberta<Form9>();
 
-            Tela.Espera(() => Texto(uma, "lbl_Deriv") == "II", 10, "o nome da derivação");
-            Assert.Equal("exame_02.dat", Texto(uma, "lbl_ArqRX"));
-            Assert.Equal("75", Texto(uma, "lbl_BPM"));
+            Tela.Espera(() => Tela.Texto(uma, "lbl_Deriv") == "II", 10, "o nome da derivação");
+            Assert.Equal("exame_02.dat", Tela.Texto(uma, "lbl_ArqRX"));
+            Assert.Equal("75", Tela.Texto(uma, "lbl_BPM"));
 
             Tela.Clica(uma, "btn_Terminar");
             Assert.True(Tela.Na(() => uma.IsDisposed));

@@ -32,11 +32,6 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             });
         }
 
-        private static string Texto(Form form, string rotulo)
-        {
-            return Tela.Na(() => Tela.Campo<Control>(form, rotulo).Text);
-        }
-
         /// <summary>
         /// Opens Form1 from Form2 and presses INICIAR once its traces are first painted, as a user
         /// does.
@@ -80,11 +75,11 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             {
                 aoVivo = IniciaAoVivo();
 
-                Tela.Espera(() => BpmPerto(Texto(aoVivo, "lblBPM"), 75), 40, "um BPM perto de 75");
-                Assert.Equal("Conectado", Texto(aoVivo, "lblStsConexao"));
+                Tela.Espera(() => BpmPerto(Tela.Texto(aoVivo, "lblBPM"), 75), 40, "um BPM perto de 75");
+                Assert.Equal("Conectado", Tela.Texto(aoVivo, "lblStsConexao"));
                 string[] rotulos = { "lblDeriv_11", "lblDeriv_21", "lblDeriv_31", "lblDeriv_41", "lblDeriv_51", "lblDeriv_61",
                                      "lblDeriv_12", "lblDeriv_22", "lblDeriv_32", "lblDeriv_42", "lblDeriv_52", "lblDeriv_62" };
-                Assert.Equal("I II III aVR aVL aVF V1 V2 V3 V4 V5 V6".Split(' '), rotulos.Select(r => Texto(aoVivo, r)));
+                Assert.Equal("I II III aVR aVL aVF V1 V2 V3 V4 V5 V6".Split(' '), rotulos.Select(r => Tela.Texto(aoVivo, r)));
 
                 Bitmap[] tracos = Tela.Campo<Bitmap[]>(aoVivo, "bm_membros").Concat(Tela.Campo<Bitmap[]>(aoVivo, "bm_precord")).ToArray();
                 Tela.Espera(() => tracos.All(traco => Enumerable.Range(0, traco.Width).Any(x => Enumerable.Range(0, traco.Height).Any(y =>
@@ -94,8 +89,8 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
                 Assert.All(Enumerable.Range(0, 1800), i => Assert.Equal(-(perif[0][i] + perif[1][i]) / 2, perif[3][i], 1));
             }
 
-            Tela.Espera(() => Texto(aoVivo, "lblStsConexao") == "Desconectado", 10, "a pausa");
-            Assert.Contains("ERRO na Comunicação com o ECG !!!", Texto(aoVivo, "txtLOG"));
+            Tela.Espera(() => Tela.Texto(aoVivo, "lblStsConexao") == "Desconectado", 10, "a pausa");
+            Assert.Contains("ERRO na Comunicação com o ECG !!!", Tela.Texto(aoVivo, "txtLOG"));
             Assert.True(Tela.Na(() => Tela.Campo<Button>(aoVivo, "btn_Iniciar").Enabled));
             Assert.Empty(Tela.Mensagens);
         }
@@ -107,8 +102,8 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             {
                 Form1 aoVivo = IniciaAoVivo();
 
-                Tela.Espera(() => Texto(aoVivo, "txtLOG").Contains("ERRO de SINCRONISMO com o ECG !!!"), 20, "o erro de sincronismo");
-                Assert.Equal("Desconectado", Texto(aoVivo, "lblStsConexao"));
+                Tela.Espera(() => Tela.Texto(aoVivo, "txtLOG").Contains("ERRO de SINCRONISMO com o ECG !!!"), 20, "o erro de sincronismo");
+                Assert.Equal("Desconectado", Tela.Texto(aoVivo, "lblStsConexao"));
                 Assert.True(Tela.Na(() => Tela.Campo<Button>(aoVivo, "btn_Iniciar").Enabled));
             }
         }
@@ -124,8 +119,8 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             Form3 doze = Tela.Aberta<Form3>();
 
             Assert.Equal(FramesDoGravador(75), ExameGravado());
-            Assert.Equal("Arquivo Recebido:", Texto(doze, "lbl_Label_ArqRX"));
-            Assert.True(BpmPerto(Texto(doze, "lbl_BPM"), 75), Texto(doze, "lbl_BPM"));
+            Assert.Equal("Arquivo Recebido:", Tela.Texto(doze, "lbl_Label_ArqRX"));
+            Assert.True(BpmPerto(Tela.Texto(doze, "lbl_BPM"), 75), Tela.Texto(doze, "lbl_BPM"));
         }
 
         [Fact]
@@ -143,7 +138,7 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             // frame are left out: the file holds what was sent up to sample 8098 of channel 0.
             byte[] enviado = FramesDoGravador(90), gravado = ExameGravado();
             Assert.Equal(enviado.Take(8098 * 16 + 2), gravado.Take(8098 * 16 + 2));
-            Assert.True(BpmPerto(Texto(doze, "lbl_BPM"), 90), Texto(doze, "lbl_BPM"));
+            Assert.True(BpmPerto(Tela.Texto(doze, "lbl_BPM"), 90), Tela.Texto(doze, "lbl_BPM"));
         }
 
         [Fact]

@@ -102,6 +102,11 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             return (T)objeto.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(objeto);
         }
 
+        public static string Texto(Form form, string controle)
+        {
+            return Na(() => Campo<Control>(form, controle).Text);
+        }
+
         public static void Clica(Form form, string botao)
         {
             Na(() => Campo<Button>(form, botao).PerformClick());
