@@ -47,7 +47,7 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
 
         private Form2 AbreExame(string arquivo, string derivacao)
         {
-            Form2 inicio = Tela.Na(() => { Form2 f = new Form2(); f.Show(); return f; });
+            Form2 inicio = Tela.Inicio(false);
             Tela.Na(() => Tela.Campo<ComboBox>(inicio, "cmb_Derivacao").SelectedItem = derivacao);
             Tela.Arquivo = arquivo;
             Tela.Clica(inicio, "btn_AbrirExame");

@@ -21,24 +21,13 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             Tela.Limpa();
         }
 
-        private static Form2 Inicio(bool bluetooth)
-        {
-            return Tela.Na(() =>
-            {
-                Form2 f = new Form2();
-                f.Show();
-                Tela.Campo<CheckBox>(f, "chk_Bluetooth").Checked = bluetooth;
-                return f;
-            });
-        }
-
         /// <summary>
         /// Opens Form1 from Form2 and presses INICIAR once its traces are first painted, as a user
         /// does.
         /// </summary>
         private static Form1 IniciaAoVivo()
         {
-            Tela.Clica(Inicio(false), "btn_TempoReal");
+            Tela.Clica(Tela.Inicio(false), "btn_TempoReal");
             Form1 aoVivo = Tela.Aberta<Form1>();
             Tela.Espera(() => Tela.Campo<Bitmap[]>(aoVivo, "bm_membros").Concat(Tela.Campo<Bitmap[]>(aoVivo, "bm_precord")).All(b => b != null), 10, "os traços pintados");
             Tela.Clica(aoVivo, "btn_Iniciar");
@@ -113,7 +102,7 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
         {
             using (new Gravador("wifi", ParametrosComuns.portServ, 75))
             {
-                Tela.Clica(Inicio(false), "btn_ReceberExame");
+                Tela.Clica(Tela.Inicio(false), "btn_ReceberExame");
                 Tela.Espera(() => Tela.Aberta<Form3>() != null, 60, "o Form3");
             }
             Form3 doze = Tela.Aberta<Form3>();
@@ -129,7 +118,7 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             Environment.SetEnvironmentVariable("ECG_BLUETOOTH_DISPOSITIVOS", "ECG-MiviBex=127.0.0.1:2470");
             using (new Gravador("bluetooth", 2470, 90))
             {
-                Tela.Clica(Inicio(true), "btn_ReceberExame");
+                Tela.Clica(Tela.Inicio(true), "btn_ReceberExame");
                 Tela.Espera(() => Tela.Aberta<Form3>() != null, 60, "o Form3");
             }
             Form3 doze = Tela.Aberta<Form3>();
@@ -145,7 +134,7 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
         public void Form4_sem_resposta_do_ECG_pareado_desfaz_o_pareamento_e_volta_ao_Form2()
         {
             Environment.SetEnvironmentVariable("ECG_BLUETOOTH_DISPOSITIVOS", "ECG-MiviBex=127.0.0.1:2471");
-            Tela.Clica(Inicio(true), "btn_ReceberExame");
+            Tela.Clica(Tela.Inicio(true), "btn_ReceberExame");
             Form4 bluetooth = Tela.Aberta<Form4>();
 
             Tela.Espera(() => bluetooth.IsDisposed && Tela.Aberta<Form2>() != null, 20, "a volta ao Form2");

@@ -26,22 +26,17 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             Assert.False(Tela.Na(() => inicio.Visible));
             Assert.Equal("LIGAR BEEP", Tela.Na(() => Tela.Campo<Button>(aoVivo, "btn_DesligBeep").Text));
 
-            inicio = Tela.Na(() => { Form2 f = new Form2(); f.Show(); return f; });
-            Tela.Clica(inicio, "btn_ReceberExame");
+            Tela.Clica(Tela.Inicio(false), "btn_ReceberExame");
             Assert.NotNull(Tela.Aberta<Form6>());
 
-            inicio = Tela.Na(() => { Form2 f = new Form2(); f.Show(); return f; });
-            Tela.Na(() => Tela.Campo<CheckBox>(inicio, "chk_Bluetooth").Checked = true);
-            Tela.Clica(inicio, "btn_ReceberExame");
+            Tela.Clica(Tela.Inicio(true), "btn_ReceberExame");
             Assert.NotNull(Tela.Aberta<Form4>());
         }
 
         [Fact]
         public void Form4_sem_interface_bluetooth_avisa_e_volta_ao_Form2()
         {
-            Form2 inicio = Tela.Na(() => { Form2 f = new Form2(); f.Show(); return f; });
-            Tela.Na(() => Tela.Campo<CheckBox>(inicio, "chk_Bluetooth").Checked = true);
-            Tela.Clica(inicio, "btn_ReceberExame");
+            Tela.Clica(Tela.Inicio(true), "btn_ReceberExame");
             Form4 bluetooth = Tela.Aberta<Form4>();
 
             Tela.Espera(() => bluetooth.IsDisposed && Tela.Aberta<Form2>() != null, 10, "a volta ao Form2");

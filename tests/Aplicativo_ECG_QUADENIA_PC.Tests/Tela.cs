@@ -102,6 +102,20 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             return (T)objeto.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(objeto);
         }
 
+        /// <summary>
+        /// A new start screen, shown, with its WiFi/Bluetooth switch set.
+        /// </summary>
+        public static Form2 Inicio(bool bluetooth)
+        {
+            return Na(() =>
+            {
+                Form2 f = new Form2();
+                f.Show();
+                Campo<CheckBox>(f, "chk_Bluetooth").Checked = bluetooth;
+                return f;
+            });
+        }
+
         public static string Texto(Form form, string controle)
         {
             return Na(() => Campo<Control>(form, controle).Text);
