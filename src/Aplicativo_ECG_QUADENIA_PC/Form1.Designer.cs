@@ -647,6 +647,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             this.Text = "MIVIBEX LTDA - Dez/2020 -Todos os Direitos Reservados";
             this.Load += new System.EventHandler(this.Form1_Load);
             this.Resize += new System.EventHandler(this.Form1_Resize);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictBox62)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictBox61)).EndInit();

@@ -19,6 +19,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
         private Control[] controles = new Control[42];
         private Rectangle[] retangulos = new Rectangle[42];
         private Size formOriginalSize;
+        private Size formTamanhoAnterior;
         private float fatorEscala = 1;
         private float fatorCorrecaoXPlot = 1;
 
@@ -43,7 +44,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
         private bool[] flgLiberaPlotDeriv = new bool[12];
 
-        private TimeSpan zeroTS = DateTime.Now - DateTime.Now;
+        private TimeSpan zeroTS = TimeSpan.Zero;
 
         private float[][] yperif_ant;
         private float[][] ypreco_ant;
@@ -185,6 +186,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
         {
             inicObjetos();
             formOriginalSize = this.Size;
+            formTamanhoAnterior = this.Size;
             flgFormCarregado = true;
             picBox_Heart.Visible = true;
         }
@@ -306,6 +308,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 timer1.Enabled = false;     //S/ timer1 ! Libera buffer de leituras ao das derivações
                 //Inicializa Threads ...
                 threadPlotaDerivs = new Thread(new ThreadStart(executaThread_PlotaDerivs));
+                threadPlotaDerivs.IsBackground = true;
                 threadPlotaDerivs.Start();
                 threadRX_BLT = new Thread(new ThreadStart(executaThread_RX_BLT));
                 threadRX_BLT.IsBackground = true;
@@ -403,6 +406,15 @@ namespace Aplicativo_ECG_QUADENIA_PC
             frmMsg.Show();
         }
 
+        /// <summary>
+        /// Closing the window ends a live session as TERMINAR does: the receive thread sends the
+        /// reset with the next frame and ends the program, before it touches the closed window.
+        /// </summary>
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            flgResetarECG = true;
+        }
+
         private void txtLOG_TextChanged(object sender, EventArgs e)
         {
             txtLOG.SelectionStart = txtLOG.Text.Length;
@@ -434,7 +446,12 @@ namespace Aplicativo_ECG_QUADENIA_PC
                         byte[] buffer = new byte[slsincDERIV[0]];
                         stream.Read(checkSUM_SINC, 0, 1);
                         Thread.Sleep(100);
-                        stream.Read(buffer, 0, slsincDERIV[0]);
+                        // Read may return fewer bytes than asked, so it is called again until the
+                        // whole block is in, or the connection ends.
+                        for (int lidos = 0, n = 1; lidos < slsincDERIV[0] && n > 0; lidos += n)
+                        {
+                            n = stream.Read(buffer, lidos, slsincDERIV[0] - lidos);
+                        }
                         byte cksSINC = 0;
                         for (int i = 0; i < slsincDERIV[0]; i++)
                         {
@@ -949,7 +966,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
                         {
                             Parametros.Param_Plot.contFrames = numFrames;
                             
-                            txtLOG.Text += "\r\nATENÇÃO - ERRO de SINCRONISMO com o ECG !!!";
+                            txtLOG.Invoke(new EventHandler(delegate (object s, EventArgs a)
+                            {
+                                txtLOG.Text += "\r\nATENÇÃO - ERRO de SINCRONISMO com o ECG !!!";
+                            }));
 
                             if (!flgResetarECG)
                             {
@@ -970,6 +990,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     else if (Parametros.Temporizadores.testaFim_Tempo(500))
                     {
                         return false;
+                    }
+                    if (index == 8)
+                    {
+                        index = 0;
                     }
                 }
             }
@@ -1018,18 +1042,14 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
         private void TestaMinMax(float valor)
         {
-            // Because of the else, a value that lowers the min is not also tested against the max.
-            // This only matters for the first value, while both seeds are still untouched.
+            // Each value is tested against both the min and the max, so the first one sets both.
             if (valor < valorMin)
             {
                 valorMin = valor;
             }
-            else
+            if (valor > valorMax)
             {
-                if (valor > valorMax)
-                {
-                    valorMax = valor;
-                }
+                valorMax = valor;
             }
         }
 
@@ -1046,17 +1066,13 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
         private bool ObtemGanhoOffset()
         {
-            // Scales the min to max range to 90% of the trace height. Offset lifts negative
-            // minimums to zero. For example, min -200 and max 600 on an 80 px box give ganho 0.09
-            // and offset 200.
+            // Scales the min to max range to 90% of the trace height. Offset moves the minimum to
+            // zero, so the min lands on the bottom edge whatever its sign. For example, min -200
+            // and max 600 on an 80 px box give ganho 0.09 and offset 200.
             if ((valorMax - valorMin) > 0)
             {
                 ganho = ((float)(0.9 * alturaJanela) / (valorMax - valorMin));
-                offset = 0;
-                if (valorMin < 0)
-                {
-                    offset = -valorMin;
-                }
+                offset = -valorMin;
                 return true;
             }
             else if (valorMax - valorMin == 0)
@@ -1392,7 +1408,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
                             // Blanks a 2-step strip at the previous x before drawing, which erases
                             // the old sweep just ahead of the new line.
-                            Brush preto = new SolidBrush(Color.Black);
+                            Brush preto = Brushes.Black;
 
                             bmg_membros[deriv].FillRectangle(preto, win);
 
@@ -1447,7 +1463,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                             win.Width = 2 * fatorCorrecaoXPlot;
                             win.Height = pictBox11.Height;
 
-                            Brush preto = new SolidBrush(Color.Black);
+                            Brush preto = Brushes.Black;
 
                             bmg_precord[deriv].FillRectangle(preto, win);
 
@@ -1962,7 +1978,9 @@ namespace Aplicativo_ECG_QUADENIA_PC
             float percentWidth = (float)this.Width / (float)formOriginalSize.Width;
             float percentHeight =(float)this.Height / (float)formOriginalSize.Height;
 
-            fatorEscala = percentWidth;
+            // Fonts are scaled from their current size, so their factor is the one to the
+            // previous size.
+            fatorEscala = (float)this.Width / (float)formTamanhoAnterior.Width;
 
             int newX = (int)(originalControlRect.X * percentWidth);
             int newY = (int)(originalControlRect.Y * percentHeight);
@@ -1993,9 +2011,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
             {
                 resizeChildrenControls();
                 ResizeFont(Controls, fatorEscala);
-                formOriginalSize = Size;
+                formTamanhoAnterior = Size;
 
                 fatorCorrecaoXPlot = ((float)(pictBox11.Width)) / ((float)(599));
+                alturaJanela = pictBox11.Height;
                 // Solicita apagamento de tela ...
                 flgAguardaFim_Frames = true;
                 timer4.Enabled = true;
@@ -2013,6 +2032,11 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             for (int cont = 0; cont < 6; cont++)
             {
+                bmg_membros[cont]?.Dispose();
+                bm_membros[cont]?.Dispose();
+                bmg_precord[cont]?.Dispose();
+                bm_precord[cont]?.Dispose();
+
                 bm_membros[cont] = new Bitmap(pictBox11.Width, pictBox11.Height);
 
                 bmg_membros[cont] = Graphics.FromImage(bm_membros[cont]);

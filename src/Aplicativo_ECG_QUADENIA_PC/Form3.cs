@@ -48,6 +48,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
         /// One Graphics per lead panel. Form3_Resize clears all 13 before the panels are redrawn.
         /// </summary>
         private Graphics[] derivsG = new Graphics[13];
+        /// <summary>
+        /// The bitmap under each Graphics of derivsG, at the same index.
+        /// </summary>
+        private Bitmap[] derivsBmp = new Bitmap[13];
         private int index_deriv = 0;
         private const int numDerivs = 13;
 
@@ -84,14 +88,13 @@ namespace Aplicativo_ECG_QUADENIA_PC
             Parametros.BLT_MiviBex.periodoAnterior = 0;
 
 
-            // Width / numDivVert_Grid is an integer division done before the float conversion.
-            // With 304 px and 20 divisions, the step is 15 px, not 15.2, so the last line falls at
-            // 300.
-            float width_Grid = pictBox_Deriv_I.Width / numDivVert_Grid;
-            float height_Grid = pictBox_Deriv_I.Height / numDivHori_Grid;
+            // The steps are divided in float, so the grid spans the whole panel. With 304 px and
+            // 20 divisions, the step is 15.2 px and the last line falls at 304.
+            float width_Grid = (float)pictBox_Deriv_I.Width / numDivVert_Grid;
+            float height_Grid = (float)pictBox_Deriv_I.Height / numDivHori_Grid;
 
-            // Same integer step for the rhythm strip: 1221 / 80 = 15 px.
-            float width_Grid_Ritmo = pictBox_Deriv_Ritmo.Width / numDivVert_Grid_Ritmo;
+            // Same for the rhythm strip: 1221 / 80 = 15.26 px.
+            float width_Grid_Ritmo = (float)pictBox_Deriv_Ritmo.Width / numDivVert_Grid_Ritmo;
 
             // The horizontal lines use the short-panel height step for the rhythm strip too. Both
             // strips are 104 px tall, so they share the same rows.
@@ -286,8 +289,12 @@ namespace Aplicativo_ECG_QUADENIA_PC
             // grid stays visible beneath it.
             Bitmap bmp = new Bitmap(w, h);     //objeto que recebe um BMP temporário
             Graphics temp = Graphics.FromImage(bmp);
-            // Stores the Graphics in a ring of 13 slots. index_deriv is reset to 0 before a save
-            // and before a resize, so the slots refill from the start.
+            // Stores the Graphics and its bitmap in a ring of 13 slots, releasing the ones they
+            // replace. index_deriv is reset to 0 before a save and before a resize, so the slots
+            // refill from the start.
+            derivsG[index_deriv % numDerivs]?.Dispose();
+            derivsBmp[index_deriv % numDerivs]?.Dispose();
+            derivsBmp[index_deriv % numDerivs] = bmp;
             derivsG[index_deriv++ % numDerivs] = temp;
             temp.SmoothingMode = SmoothingMode.AntiAlias;
             temp.CompositingQuality = CompositingQuality.GammaCorrected;
@@ -317,6 +324,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             //Passa o plot feito na bitmap temporaria para o Graphics original (feito de referencia do painel utilizado em cada 
             // derivação.
             e.Graphics.DrawImage(bmp, 0, 0);
+            pen.Dispose();
         }
 
         //*************** BOTÃO SALVAR ***************
@@ -409,6 +417,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                FileStream arquivoPdf = null;
                 try
                 {
                     // ".pdf" in the chosen name is replaced by a timestamp, then ".pdf" is
@@ -418,7 +427,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     var namePdf = saveFileDialog1.FileName.Replace(".pdf", "_" + DateTime.Now.ToString("dd_MM_yyyy_HH_mm_ss")) + ".pdf";
                     iTextSharp.text.Document pdfDoc = new iTextSharp.text.Document();
                     iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(bmp_Plot, ImageFormat.Bmp);
-                    PdfWriter.GetInstance(pdfDoc, new FileStream(namePdf, FileMode.Create));
+                    PdfWriter.GetInstance(pdfDoc, arquivoPdf = new FileStream(namePdf, FileMode.Create));
                     // The page is sized as the panel's pixel size plus the document margins, so
                     // the captured image fits on a single page at 1:1.
                     pdfDoc.SetPageSize(new iTextSharp.text.Rectangle((panel_Plot.Size.Width + pdfDoc.LeftMargin + pdfDoc.RightMargin),
@@ -442,6 +451,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 }
                 catch
                 {
+                    // The file is released even when the document could not be written.
+                    arquivoPdf?.Close();
                     this.Invoke(new Action(() =>
                     {
                         MessageBox.Show(this,
@@ -453,6 +464,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 }
                 
             } 
+            bmp_Plot.Dispose();
         }
 
         //*************** BOTÃO TERMINAR ***************
@@ -546,8 +558,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             retangulos[7] = new Rectangle(lbl_Deriv_aVL.Location.X,
                                           lbl_Deriv_aVL.Location.Y,
-                                          lbl_Deriv_aVF.Width,
-                                          lbl_Deriv_aVF.Height);
+                                          lbl_Deriv_aVL.Width,
+                                          lbl_Deriv_aVL.Height);
 
             retangulos[8] = new Rectangle(lbl_Deriv_aVR.Location.X,
                                           lbl_Deriv_aVR.Location.Y,
@@ -719,8 +731,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             // being preserved.
             float fatorEscalaAltura = ((float)this.Height / (float)formOriginalSize.Height);
 
-            // Only the width ratio is kept. It drives font scaling and the grid density chosen on
-            // the next resize.
+            // Only the width ratio is kept. It drives font scaling.
             fatorEscala = fatorEscalaLargura;
 
             // Truncation to int can lose up to one pixel per control on each resize.
@@ -745,10 +756,9 @@ namespace Aplicativo_ECG_QUADENIA_PC
         {
             if (flgFormCarregado == true)
             {
-                // fatorEscala still holds the ratio from the previous resize, because
-                // resizeControl runs later in this method. A ratio of 1 or less selects the denser
-                // 22/88 grid plus 2 extra rhythm lines.
-                if (fatorEscala <= 1.0)
+                // The ratio of this resize picks the grid: 1 or less selects the denser 22/88 grid
+                // plus 2 extra rhythm lines.
+                if ((float)this.Width / (float)formOriginalSize.Width <= 1.0)
                 {
                     numDivVert_Grid = 22;
                     numDivVert_Grid_Ritmo = 88;

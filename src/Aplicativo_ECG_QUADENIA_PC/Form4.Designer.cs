@@ -10,6 +10,11 @@ namespace Aplicativo_ECG_QUADENIA_PC
             {
                 components.Dispose();
             }
+            // The Bluetooth connection to the recorder ends with the screen.
+            if (disposing && (localClient != null))
+            {
+                localClient.Close();
+            }
             base.Dispose(disposing);
         }
 

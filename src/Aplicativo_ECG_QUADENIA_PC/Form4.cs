@@ -272,11 +272,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     // The name is prefixed by a one-byte length, so it holds 0 to 255 ASCII bytes.
                     stream.Read(temp, 0, 1);
 
-                    byte[] namefile = new byte[temp[0]];
-
+                    // ReadBytes reads again until the whole name is in, as it may come in parts.
                     // GetFileName below keeps only what follows the last directory separator, so
                     // any path the device sends is dropped.
-                    stream.Read(namefile, 0, temp[0]);
+                    byte[] namefile = new System.IO.BinaryReader(stream).ReadBytes(temp[0]);
 
                     // Obtem o nome do Arquivo
                     Parametros.BLT_MiviBex.nomeArquivo = System.IO.Path.GetFileName(System.Text.Encoding.ASCII.GetString(namefile, 0, namefile.Length));
@@ -309,9 +308,12 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 try
                 {
                     // index_dadoFrame counts the bytes of the current 1296-byte frame, and
-                    // index_dadoFrame_Total is the write offset in dadoFrames. Each tick reads at
-                    // most what the frame still lacks, so 100 frames fill 129600 bytes.
-                    index_dadoFrame += stream.Read(ParametrosComuns.dadoFrames, index_dadoFrame_Total, 1296 - index_dadoFrame);
+                    // index_dadoFrame_Total is the write offset in dadoFrames, moved on by the bytes
+                    // of each read. Each tick reads at most what the frame still lacks, so 100
+                    // frames fill 129600 bytes.
+                    int bytesLidos = stream.Read(ParametrosComuns.dadoFrames, index_dadoFrame_Total, 1296 - index_dadoFrame);
+                    index_dadoFrame += bytesLidos;
+                    index_dadoFrame_Total += bytesLidos;
                 }
                 catch
                 {
@@ -332,8 +334,6 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     }
 
                 }
-
-                index_dadoFrame_Total += index_dadoFrame;
 
                 // Acabou o último Frame, então corta a busca do padrão!! Devido ao Senóide teórico tem 2944 Bytes, o buffer de recepção contém dados
                 // a mais que o tamanho do frame. Logo, pode-se deixar passar algum padrão Sync indevido, resultado em escrita do sync no estado 5

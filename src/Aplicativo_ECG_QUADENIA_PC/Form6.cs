@@ -141,10 +141,11 @@ namespace Aplicativo_ECG_QUADENIA_PC
             { 
                 try
                 {
-                    // The constructor connects synchronously, so a refused or unreachable host
-                    // throws and the empty catch leaves the state at 2. The timer keeps running,
-                    // so the next tick tries again.
-                    client = new TcpClient(ParametrosComuns.ipAP_ECG, ParametrosComuns.portServ);
+                    // Connect is synchronous. A refused or unreachable host throws, and the client
+                    // stays unconnected, so the attempt is counted below like any other. The timer
+                    // keeps running, so the next tick tries again.
+                    client = new TcpClient();
+                    try { client.Connect(ParametrosComuns.ipAP_ECG, ParametrosComuns.portServ); } catch { }
 
                     if (client.Connected == true)
                     {
@@ -199,9 +200,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     // most 255 ASCII bytes.
                     stream.Read(dadoFrame, 0, 1);   // Aguarda RECEBE_CODS 1 Byte
 
-                    dadoFrame = new byte[dadoFrame[0]];
-
-                    stream.Read(dadoFrame, 0, dadoFrame.Length);
+                    // ReadBytes reads again until the whole name is in, as it may come in parts.
+                    dadoFrame = new BinaryReader(stream).ReadBytes(dadoFrame[0]);
 
                     String nomeRecebido = System.Text.Encoding.ASCII.GetString(dadoFrame, 0, dadoFrame.Length);
 
@@ -244,6 +244,13 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     while (index_dadoFrame < 1296)
                     {
                         Int32 bytesLidos = stream.Read(ParametrosComuns.dadoFrames, index_dadoFrame_Total, 1296-index_dadoFrame);
+                        // Read returns 0 only when the recorder has closed the connection. No
+                        // resend can come, so the retries are spent and the transfer is aborted.
+                        if (bytesLidos == 0)
+                        {
+                            numTentativasTX_WIFI = 3;
+                            throw new IOException("Conexão encerrada pelo ECG");
+                        }
                         index_dadoFrame += bytesLidos;
                         Thread.Sleep(50);
                         index_dadoFrame_Total += bytesLidos;
@@ -255,7 +262,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 }
                 catch
                 {
-                    if (contFrames_RX < 99)
+                    // Every frame, the last one too, is re-requested on a failure.
+                    if (contFrames_RX < 100)
                     {
                         // The post-increment compares the old value. The frame is re-requested
                         // three times, and the fourth consecutive failure aborts the transfer.
@@ -276,14 +284,17 @@ namespace Aplicativo_ECG_QUADENIA_PC
                             Thread.Sleep(2000);
                             this.Close();
                             f.Show();
+                            return;
                         }
                         else
                         {
                             Console.WriteLine("-------------> Tentativa = " + numTentativasTX_WIFI.ToString() 
                                               + "Qtde FRames = " + contFrames_RX.ToString());
-                            // Sending err asks the recorder to resend the frame. index_dadoFrame
-                            // is reset so the resent frame is counted from zero.
+                            // Sending err asks the recorder to resend the frame. The write offset
+                            // goes back to the frame's start and index_dadoFrame is reset, so the
+                            // resent frame is counted from zero and lands in its own place.
                             stream.Write(Parametros.Param_Plot.err, 0, 3);
+	                        index_dadoFrame_Total -= index_dadoFrame;
 	                        index_dadoFrame = 0;
 	                        timer1.Enabled=true;
 	                        return;
@@ -413,6 +424,11 @@ namespace Aplicativo_ECG_QUADENIA_PC
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            // The connection to the recorder ends with the screen.
+            if (disposing && (client != null))
+            {
+                client.Close();
             }
             base.Dispose(disposing);
         }

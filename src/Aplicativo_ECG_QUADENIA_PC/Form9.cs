@@ -23,6 +23,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
         /// forcing a repaint.
         /// </summary>
         private Graphics deriv_Ig;
+        /// <summary>
+        /// The bitmap under deriv_Ig.
+        /// </summary>
+        private Bitmap deriv_Bmp;
 
         private readonly Control[] controles = new Control[14]; //14 controles ao todo
 
@@ -70,10 +74,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             // para plotar as linhas horizontais na pictbox
             // Calcula o valor pra dividir a largura em 'numDivVert_Grid' partes
-            float larguraDivisao_Vert = (pictBox_Deriv_Especif.Width / numDivVert_Grid); 
+            float larguraDivisao_Vert = ((float)pictBox_Deriv_Especif.Width / numDivVert_Grid); 
 
             // Calcula o valor pra dividir a altura em 'numDivHoriz_Grid' e plotar as linhas horizontais
-            float alturaDivisao_Horz = (pictBox_Deriv_Especif.Height / numDivHori_Grid);
+            float alturaDivisao_Horz = ((float)pictBox_Deriv_Especif.Height / numDivHori_Grid);
 
             // Plotar as linhas para horizontal 
             int i; // começa com 1 ... p/ não plotar sobre linhas das bordas
@@ -161,6 +165,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
             Pen penECG = new Pen(Color.Blue, 2);
             // Bitmap definido com base na altura e largura do objeto (pictBox_Deriv_Especif)
             Bitmap bitmap = new Bitmap(_eixoX_Largura, _eixoY_Altura);
+            // The previous paint's Graphics and bitmap are released before these replace them.
+            deriv_Ig?.Dispose();
+            deriv_Bmp?.Dispose();
+            deriv_Bmp = bitmap;
             // cria objeto "Graphics" a partir da imagem bitmap 
             deriv_Ig = Graphics.FromImage(bitmap);
             // Smoothing Mode - 'Alising' a seguir
@@ -170,7 +178,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
 
             // The trace goes into an off-screen bitmap that is copied over the grid in one
-            // DrawImage call at the end; a new bitmap and pen are created on every paint.
+            // DrawImage call at the end; a new bitmap and pen are made on every paint, the pen
+            // released at the end.
             float _resultado_X = 0;
             float _resultado_Y = 0;
 
@@ -216,6 +225,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             // desenha em tela
             e.Graphics.DrawImage(bitmap, 0, 0);
+            penECG.Dispose();
 
         }
         // botão "Gerar ECG em PDF"
@@ -327,13 +337,14 @@ namespace Aplicativo_ECG_QUADENIA_PC
             // grava os pontos plotados do ECG no arquivo definido em "dialog"
             if (dialog.ShowDialog() == DialogResult.OK)
             {
+                FileStream arquivoPdf = null;
                 try
                 {
                     string savePath = dialog.FileName.Replace(".pdf", "_" + DateTime.Now.ToString("dd_MM_yyyy_HH_mm_ss")) + ".pdf";
 
                     iTextSharp.text.Document doc1 = new iTextSharp.text.Document();
                     iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(screenshotplot, ImageFormat.Bmp);
-                    PdfWriter.GetInstance(doc1, new FileStream(savePath, FileMode.Create));
+                    PdfWriter.GetInstance(doc1, arquivoPdf = new FileStream(savePath, FileMode.Create));
                     doc1.SetPageSize(new iTextSharp.text.Rectangle(Size.Width + doc1.LeftMargin + doc1.RightMargin,
                                                     heightSaveBitmap + doc1.TopMargin + doc1.BottomMargin));
                     doc1.Open();
@@ -351,6 +362,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 }
                 catch
                 {
+                    // The file is released even when the document could not be written.
+                    arquivoPdf?.Close();
                     // invoca a tela responsável pela msg com o cliente 
                     this.Invoke((MethodInvoker)delegate
                     {
@@ -362,7 +375,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 }
 
             }
-
+            screenshotplot.Dispose();
         }
         /// <summary>
         /// controles and retangulos are paired by index; both arrays hold 14 entries and

@@ -413,7 +413,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 }
                 return false;
             }
-            public static System.TimeSpan zeroTS = (System.DateTime.Now - System.DateTime.Now);
+            public static System.TimeSpan zeroTS = System.TimeSpan.Zero;
             /// <summary>
             /// System.Timers.Timer raises Elapsed on a thread-pool thread, so handlers that touch
             /// controls must marshal to the UI thread.

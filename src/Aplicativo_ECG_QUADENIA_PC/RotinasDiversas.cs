@@ -14,7 +14,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
         [DllImport("wininet.dll", SetLastError = true)]
         public extern static int InternetAttemptConnect(uint res);
         [DllImport("wininet.dll", SetLastError = true)]
-        public extern static bool InternetGetConnectedState(long flags, int reserved);
+        public extern static bool InternetGetConnectedState(out int flags, int reserved);
 
         public static int ERROR_SUCCESS;
 
@@ -119,8 +119,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
         }
 
         /// <summary>
-        /// Because of else if, a value that lowers the minimum is not also checked against the
-        /// maximum.
+        /// Each value is checked against both the minimum and the maximum, so the first one sets
+        /// both.
         /// </summary>
         private static void testaMinMax(float valor)
         {
@@ -128,7 +128,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             {
                 Parametros.BLT_MiviBex.valorMin = valor;
             }
-            else if (valor > Parametros.BLT_MiviBex.valorMax)
+            if (valor > Parametros.BLT_MiviBex.valorMax)
             {
                 Parametros.BLT_MiviBex.valorMax = valor;
             }
@@ -184,6 +184,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
             {
                 return false;
             }
+            finally
+            {
+                pingSender.Dispose();
+            }
         }
 
         /// <summary>
@@ -191,7 +195,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
         /// </summary>
         public static bool IsInternetConnected()
         {
-            if (!InternetGetConnectedState(0, 0))
+            if (!InternetGetConnectedState(out int flags, 0))
                 return false;
 
             if (InternetAttemptConnect(0) != ERROR_SUCCESS)

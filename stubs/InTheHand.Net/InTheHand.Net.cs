@@ -266,6 +266,14 @@ namespace InTheHand.Net.Sockets
             return conexao.GetStream();
         }
 
+        /// <summary>
+        /// Ends the connection, and its stream with it.
+        /// </summary>
+        public void Close()
+        {
+            conexao?.Close();
+        }
+
         public bool SetPin(BluetoothAddress device, string pin)
         {
             return true;

@@ -78,6 +78,12 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             Assert.Equal("exame_02.dat", Tela.Texto(uma, "lbl_ArqRX"));
             Assert.Equal("75", Tela.Texto(uma, "lbl_BPM"));
 
+            // Widened to a width that is no multiple of the 60 divisions, the grid still spans it.
+            Tela.Na(() => uma.Width += 37);
+            int largura = Tela.Na(() => Tela.Campo<PictureBox>(uma, "pictBox_Deriv_Especif").Width);
+            Assert.NotEqual(0, largura % 60);
+            Assert.InRange(Tela.Campo<System.Collections.Generic.List<Line>>(uma, "_Lines").Last().Point1.X, largura * 59 / 60 - 1, largura * 59 / 60 + 1);
+
             Tela.Clica(uma, "btn_Terminar");
             Assert.True(Tela.Na(() => uma.IsDisposed));
             Assert.NotNull(Tela.Aberta<Form2>());

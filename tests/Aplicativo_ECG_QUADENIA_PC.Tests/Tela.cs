@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -61,14 +64,23 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
             }
         }
 
+        /// <summary>
+        /// Runs on the UI thread and waits for it; a UI thread blocked for a minute fails the test.
+        /// </summary>
         public static T Na<T>(Func<T> acao)
         {
-            return (T)Alvo.Invoke(acao);
+            if (!Alvo.InvokeRequired)
+            {
+                return acao();
+            }
+            IAsyncResult chamada = Alvo.BeginInvoke(acao);
+            Assert.True(chamada.AsyncWaitHandle.WaitOne(60000), "A tela não responde");
+            return (T)Alvo.EndInvoke(chamada);
         }
 
         public static void Na(Action acao)
         {
-            Alvo.Invoke(acao);
+            Na(() => { acao(); return 0; });
         }
 
         /// <summary>
@@ -205,6 +217,78 @@ namespace Aplicativo_ECG_QUADENIA_PC.Tests
                 processo.Kill();
             }
             processo.WaitForExit();
+        }
+    }
+
+    /// <summary>
+    /// A recorder played by the test itself on 127.0.0.1, for what the stand-in does not do: data
+    /// in parts, a frame cut short, a dropped or silent connection. It takes one connection and
+    /// runs the test's steps on it, on a thread of its own.
+    /// </summary>
+    class GravadorDeTeste : IDisposable
+    {
+        private readonly TcpListener servidor;
+        private readonly Thread roteiro;
+
+        public GravadorDeTeste(int porta, Action<NetworkStream> passos)
+        {
+            servidor = new TcpListener(IPAddress.Loopback, porta);
+            servidor.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            servidor.Start();
+            roteiro = new Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient cliente = servidor.AcceptTcpClient())
+                    {
+                        NetworkStream stream = cliente.GetStream();
+                        stream.ReadTimeout = 30000;
+                        passos(stream);
+                    }
+                }
+                catch (Exception)
+                {
+                    // A connection that the program drops, or that the test ends, ends the steps;
+                    // the test judges what the program did.
+                }
+            });
+            roteiro.IsBackground = true;
+            roteiro.Start();
+        }
+
+        /// <summary>
+        /// Up to n bytes, fewer when the program closes the connection first.
+        /// </summary>
+        public static string Le(NetworkStream stream, int n)
+        {
+            byte[] dados = new byte[n];
+            int lidos = 0, ultimo = 1;
+            while (lidos < n && ultimo > 0)
+            {
+                ultimo = stream.Read(dados, lidos, n - lidos);
+                lidos += ultimo;
+            }
+            return Encoding.ASCII.GetString(dados, 0, lidos);
+        }
+
+        public static void Envia(NetworkStream stream, byte[] dados, int inicio, int quantos)
+        {
+            stream.Write(dados, inicio, quantos);
+            stream.Flush();
+        }
+
+        /// <summary>
+        /// The exam's name as the recorder sends it: its length in one byte, then the name.
+        /// </summary>
+        public static byte[] Nome(string nome)
+        {
+            return new[] { (byte)nome.Length }.Concat(Encoding.ASCII.GetBytes(nome)).ToArray();
+        }
+
+        public void Dispose()
+        {
+            servidor.Stop();
+            roteiro.Join(40000);
         }
     }
 }

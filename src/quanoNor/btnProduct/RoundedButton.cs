@@ -49,6 +49,7 @@ namespace quanoNor.btnProduct
                 penFocus.Alignment = PenAlignment.Inset;
                 e.Graphics.DrawPath(penFocus, GraphPath);
             }
+            GraphPath.Dispose();
 
         }
 
