@@ -201,12 +201,12 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 numBytesFrame = 1296,
                 numTotalFrames = 100;
 
-            public const int offsetAmstrasEvitarErro = 15;
+            public const int offsetAmostrasEvitarErro = 15;
 
             public const int deltaOffset = 20;
             public const float valMaxMin = 80f;
 
-            public const int mumAmostrasDerivEspec = 600;
+            public const int numAmostrasDerivEspec = 600;
 
             public static float ganho
             {

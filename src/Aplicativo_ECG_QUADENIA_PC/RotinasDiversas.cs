@@ -31,9 +31,9 @@ namespace Aplicativo_ECG_QUADENIA_PC
             {
                 for (int indexAmostradoFrame=0; indexAmostradoFrame < Parametros.BLT_MiviBex.numAmostrasPorFramePorCanal; ++indexAmostradoFrame)
                 {
-                    for (int chanal=0; chanal<Parametros.BLT_MiviBex.numCanais; ++chanal)
+                    for (int canal=0; canal<Parametros.BLT_MiviBex.numCanais; ++canal)
                     {
-                        LeCanal(chanal, (Parametros.BLT_MiviBex.numAmostrasPorFramePorCanal * indexFrameContados) + indexAmostradoFrame, indexFrame);
+                        LeCanal(canal, (Parametros.BLT_MiviBex.numAmostrasPorFramePorCanal * indexFrameContados) + indexAmostradoFrame, indexFrame);
 
                         indexFrame += 2;
 
