@@ -60,9 +60,9 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 return;
             }
 
-            Parametros.Param_Plot.InicializaCanais(8100);
+            Parametros.Param_Plot.InicializaCanais(Parametros.BLT_MiviBex.numAmostrasTotal);
             RotinasDiversas.RecuperaAmostrasECG(0);
-            RotinasDiversas.calculaDerivacoes(8100);
+            RotinasDiversas.calculaDerivacoes(Parametros.BLT_MiviBex.numAmostrasTotal);
 
             // A escala é do exame lido, não dos anteriores.
             Parametros.BLT_MiviBex.valorMax = -20000;

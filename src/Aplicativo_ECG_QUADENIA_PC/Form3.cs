@@ -47,11 +47,11 @@ namespace Aplicativo_ECG_QUADENIA_PC
         /// <summary>
         /// One Graphics per lead panel. Form3_Resize clears all 13 before the panels are redrawn.
         /// </summary>
-        private Graphics[] derivsG = new Graphics[13];
+        private Graphics[] derivsG = new Graphics[numDerivs];
         /// <summary>
         /// The bitmap under each Graphics of derivsG, at the same index.
         /// </summary>
-        private Bitmap[] derivsBmp = new Bitmap[13];
+        private Bitmap[] derivsBmp = new Bitmap[numDerivs];
         private int index_deriv = 0;
         private const int numDerivs = 13;
 
@@ -133,7 +133,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             // Feeds lead II (canalECG[1]) to testaBeep once per decimated sample. This accumulates
             // the period values that calculaBPSDeriv reads just below. The four BPM fields are
             // zeroed first, so a reload starts from a clean count.
-            for (int i = 0; i < (8100 / Parametros.Param_Plot.fatDizim) - 1; i++)
+            for (int i = 0; i < (Parametros.BLT_MiviBex.numAmostrasTotal / Parametros.Param_Plot.fatDizim) - 1; i++)
             {
                 RotinasDiversas.testaBeep(i, 
                                           Parametros.Param_Plot.canalECG[1][i * Parametros.Param_Plot.fatDizim]);

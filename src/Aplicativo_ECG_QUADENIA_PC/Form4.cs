@@ -72,7 +72,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             // Zera o número de amostras de cada canal que será apresentada no gráfico.
             // No ECG completo, serão 8100 amostras.
-            Parametros.Param_Plot.InicializaCanais(8100);
+            Parametros.Param_Plot.InicializaCanais(Parametros.BLT_MiviBex.numAmostrasTotal);
 
             timer1.Enabled = true;
             timer2.Enabled = true;
@@ -199,7 +199,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     lblStatusConexao.ForeColor = Color.DarkGray;
 
                     // With timer1 at 100 ms, 50 ticks allow about 5 s before giving up.
-                    if (++numTentativasConexao >= 50)
+                    if (++numTentativasConexao >= Parametros.BLT_MiviBex.numTentativConexao)
                     {
                         timer1.Enabled = false;
                         this.Invoke((Action)(() =>
@@ -311,7 +311,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     // index_dadoFrame_Total is the write offset in dadoFrames, moved on by the bytes
                     // of each read. Each tick reads at most what the frame still lacks, so 100
                     // frames fill 129600 bytes.
-                    int bytesLidos = stream.Read(ParametrosComuns.dadoFrames, index_dadoFrame_Total, 1296 - index_dadoFrame);
+                    int bytesLidos = stream.Read(ParametrosComuns.dadoFrames, index_dadoFrame_Total, Parametros.BLT_MiviBex.numBytesFrame - index_dadoFrame);
                     index_dadoFrame += bytesLidos;
                     index_dadoFrame_Total += bytesLidos;
                 }
@@ -342,11 +342,11 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 {
                     // Forcing the count marks the last frame complete even on a short read.
                     // flgInibeSync keeps a sync request from going out after it.
-                    index_dadoFrame = (1296);
+                    index_dadoFrame = Parametros.BLT_MiviBex.numBytesFrame;
                     flgInibeSync = true;
                 }
 
-                if (index_dadoFrame == (1296))
+                if (index_dadoFrame == Parametros.BLT_MiviBex.numBytesFrame)
                 {
                         if (!flgInibeSync)
                         {
@@ -358,19 +358,19 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     index_dadoFrame = 0;
 
                     // contFrames_RX counts completed frames, from 1 to 100.
-                    if (++contFrames_RX == 100)
+                    if (++contFrames_RX == Parametros.BLT_MiviBex.numTotalFrames)
                     {
                         lbl_Percent.BackColor = Color.LightGreen;
                         lbl_Percent.Refresh();
 
-                        RotinasDiversas.RecuperaAmostrasECG(15);
+                        RotinasDiversas.RecuperaAmostrasECG(Parametros.BLT_MiviBex.offsetAmostrasEvitarErro);
 
                         // Grava o arquivo ECG selecionado pelo usuário. Esse procedimento deve vir antes de calcularGanho() para pegar o arquivo inicial,
                         // sem filtro de nenhum derivação.
                         RotinasDiversas.gravaArquivoECG(Parametros.BLT_MiviBex.nomeArquivo);
 
                         // Chama esse procedimento para calcular as derivações e já filtrar
-                        RotinasDiversas.calculaDerivacoes(8100);
+                        RotinasDiversas.calculaDerivacoes(Parametros.BLT_MiviBex.numAmostrasTotal);
 
                         // Obtém os valores mínimo e máximo de cada derivação.
                         RotinasDiversas.obtemMinMaxDerivacoes();
@@ -462,7 +462,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     if (!d.Authenticated)
                     {
                         // Mesmo que não esteja emparelhado, é necessário forçar o PIN.
-                        localClient.SetPin(d.DeviceAddress, "1234");
+                        localClient.SetPin(d.DeviceAddress, Parametros.BLT_MiviBex.codigoPareamento);
                     }
 
                     // Disp ECG-QUADENIA encontrado e emparelhado. Para timer2 que rotaciona o Wait e some com os textos de aguarde.

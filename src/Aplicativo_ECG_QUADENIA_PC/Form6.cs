@@ -70,7 +70,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             // The channel size 8100 matches the sample count passed to calculaDerivacoes after the
             // transfer.
-            Parametros.Param_Plot.InicializaCanais(8100);
+            Parametros.Param_Plot.InicializaCanais(Parametros.BLT_MiviBex.numAmostrasTotal);
             timer2.Enabled = true;
             timer1.Enabled = true;
         }
@@ -169,7 +169,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
                         // At a 200 ms interval, 50 attempts is about 10 s of retries before giving
                         // up.
-                        if (++numTentativasConexao >= 50)
+                        if (++numTentativasConexao >= Parametros.BLT_MiviBex.numTentativConexao)
                         {
                             timer1.Enabled = false;
                             this.Invoke(new Action(() => {
@@ -241,9 +241,9 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     // Each frame is 1296 bytes. Read may return fewer, so the loop keeps reading
                     // until the whole frame is in. Each chunk is placed after everything already
                     // received via index_dadoFrame_Total.
-                    while (index_dadoFrame < 1296)
+                    while (index_dadoFrame < Parametros.BLT_MiviBex.numBytesFrame)
                     {
-                        Int32 bytesLidos = stream.Read(ParametrosComuns.dadoFrames, index_dadoFrame_Total, 1296-index_dadoFrame);
+                        Int32 bytesLidos = stream.Read(ParametrosComuns.dadoFrames, index_dadoFrame_Total, Parametros.BLT_MiviBex.numBytesFrame-index_dadoFrame);
                         // Read returns 0 only when the recorder has closed the connection. No
                         // resend can come, so the retries are spent and the transfer is aborted.
                         if (bytesLidos == 0)
@@ -263,7 +263,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 catch
                 {
                     // Every frame, the last one too, is re-requested on a failure.
-                    if (contFrames_RX < 100)
+                    if (contFrames_RX < Parametros.BLT_MiviBex.numTotalFrames)
                     {
                         // The post-increment compares the old value. The frame is re-requested
                         // three times, and the fourth consecutive failure aborts the transfer.
@@ -306,7 +306,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 	            index_dadoFrame = 0;
                 // The transfer is exactly 100 frames, so the frame count doubles as the percentage
                 // shown. For example, 37 frames received shows "37%".
-                if (++contFrames_RX == 100)
+                if (++contFrames_RX == Parametros.BLT_MiviBex.numTotalFrames)
                 {
                     lbl_Percent.Text = contFrames_RX.ToString() + "%";
                     lbl_Percent.BackColor = System.Drawing.Color.LightGreen;
@@ -321,7 +321,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
                     RotinasDiversas.gravaArquivoECG(Parametros.BLT_MiviBex.nomeArquivo);
 
-                    RotinasDiversas.calculaDerivacoes(8100);
+                    RotinasDiversas.calculaDerivacoes(Parametros.BLT_MiviBex.numAmostrasTotal);
 
                     RotinasDiversas.obtemMinMaxDerivacoes();
 

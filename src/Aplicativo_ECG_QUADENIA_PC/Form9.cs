@@ -104,7 +104,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             //   Parametros.BLT_MiviBex.valorTempBPM
 
             // a cada ponto (k), verifica se é batimento, conta número de pontos e calcula o BPM 
-            for (int k = 0; k < 600; k++)
+            for (int k = 0; k < Parametros.BLT_MiviBex.numAmostrasDerivEspec; k++)
             {
                 // Conta o número de amostras para cálculo do BPM
                 RotinasDiversas.testaBeep(k, Parametros.Param_Plot.canalECG[0][k]);
@@ -128,7 +128,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             // The current size becomes the base for the next resize, so each resize scales
             // relative to the previous one rather than to the designer layout.
             formOriginalSize = Size;
-            fatorCorrecaoXPlot = (pictBox_Deriv_Especif.Width / 600.0f);            
+            fatorCorrecaoXPlot = ((float)pictBox_Deriv_Especif.Width / Parametros.BLT_MiviBex.numAmostrasDerivEspec);            
 
             // Resize events that fire before loading finishes are ignored, because deriv_Ig,
             // _Lines and the stored rectangles do not exist yet.
@@ -190,7 +190,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             // The loop runs 601 times (0 through 600), so deriv must hold at least 601 samples;
             // the BPM pass in Form9_Load reads only the first 600.
-            for (int amostra = 0; amostra <= 600; amostra++)  // no total são 600 pontos armazenados para 
+            for (int amostra = 0; amostra <= Parametros.BLT_MiviBex.numAmostrasDerivEspec; amostra++)  // no total são 600 pontos armazenados para 
             {                                                 // plot na pictBox 'pictBox_Deriv_Especif'
                 _resultado_X = amostra;  // valor do eixo 'x'
 
@@ -484,7 +484,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 // resize scales the designer rectangles by the ratio to the previous size, not to
                 // the designer size.
                 formOriginalSize = Size;
-                fatorCorrecaoXPlot = (pictBox_Deriv_Especif.Width / 600.0f);
+                fatorCorrecaoXPlot = ((float)pictBox_Deriv_Especif.Width / Parametros.BLT_MiviBex.numAmostrasDerivEspec);
                 
                 // refaz o plot da derivação  
                 Form9_Load(null, EventArgs.Empty);

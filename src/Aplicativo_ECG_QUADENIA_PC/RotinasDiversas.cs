@@ -236,13 +236,13 @@ namespace Aplicativo_ECG_QUADENIA_PC
             BinaryWriter bw = new BinaryWriter
                         (new FileStream(path + @"\" + (nome.Remove(nome.Length - 1)) + ".dat", FileMode.Create));
             
-            for (int frame = 0; frame < 100; ++frame)
+            for (int frame = 0; frame < Parametros.BLT_MiviBex.numTotalFrames; ++frame)
             {
-                for (int indice = 0; indice < 81; ++indice)
+                for (int indice = 0; indice < Parametros.BLT_MiviBex.numAmostrasPorFramePorCanal; ++indice)
                 {
-                    for (int canal = 0; canal < 8; ++canal)
+                    for (int canal = 0; canal < Parametros.BLT_MiviBex.numCanais; ++canal)
                     {
-                        dado = Convert.ToInt16(Parametros.Param_Plot.canalECG[canal][81 * frame + indice]);
+                        dado = Convert.ToInt16(Parametros.Param_Plot.canalECG[canal][Parametros.BLT_MiviBex.numAmostrasPorFramePorCanal * frame + indice]);
 
                         //escreve cada canal:
                         bw.Write(dado);
