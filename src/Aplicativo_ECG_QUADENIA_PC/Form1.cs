@@ -23,18 +23,18 @@ namespace Aplicativo_ECG_QUADENIA_PC
         private float fatorEscala = 1;
         private float fatorCorrecaoXPlot = 1;
 
-        private int[] xperif_atu = new int[6];
-        private int[] xpreco_atu = new int[6];
-        private int[] xperif_ant = new int[6];
-        private int[] xpreco_ant = new int[6];
+        private int[] xperif_atu = new int[Parametros.Param_Plot.numDerivs_porTela];
+        private int[] xpreco_atu = new int[Parametros.Param_Plot.numDerivs_porTela];
+        private int[] xperif_ant = new int[Parametros.Param_Plot.numDerivs_porTela];
+        private int[] xpreco_ant = new int[Parametros.Param_Plot.numDerivs_porTela];
 
-        private float[] yperif_atu = new float[6];
-        private float[] ypreco_atu = new float[6];
+        private float[] yperif_atu = new float[Parametros.Param_Plot.numDerivs_porTela];
+        private float[] ypreco_atu = new float[Parametros.Param_Plot.numDerivs_porTela];
 
-        private Graphics[] bmg_membros = new Graphics[6];
-        private Graphics[] bmg_precord = new Graphics[6];
-        private Bitmap[] bm_membros = new Bitmap[6];
-        private Bitmap[] bm_precord = new Bitmap[6];
+        private Graphics[] bmg_membros = new Graphics[Parametros.Param_Plot.numDerivs_porTela];
+        private Graphics[] bmg_precord = new Graphics[Parametros.Param_Plot.numDerivs_porTela];
+        private Bitmap[] bm_membros = new Bitmap[Parametros.Param_Plot.numDerivs_porTela];
+        private Bitmap[] bm_precord = new Bitmap[Parametros.Param_Plot.numDerivs_porTela];
 
         private string derivs = "";
         private int historyLength;
@@ -110,15 +110,15 @@ namespace Aplicativo_ECG_QUADENIA_PC
             pictBox62.Paint += new PaintEventHandler(pictBox62_Paint);
 
             historyLength = 600;
-            history_membros = new float[6][];
-            history_precord = new float[6][];
+            history_membros = new float[Parametros.Param_Plot.numDerivs_porTela][];
+            history_precord = new float[Parametros.Param_Plot.numDerivs_porTela][];
 
             for (int i = 0; i < 12; i++) flgLiberaPlotDeriv[i] = false;
 
-            yperif_ant = new float[6][];
-            ypreco_ant = new float[6][];
+            yperif_ant = new float[Parametros.Param_Plot.numDerivs_porTela][];
+            ypreco_ant = new float[Parametros.Param_Plot.numDerivs_porTela][];
             
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < Parametros.Param_Plot.numDerivs_porTela; i++)
             {
                 history_membros[i] = new float[historyLength];
                 history_precord[i] = new float[historyLength];
@@ -158,7 +158,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             #region INICIALIZACOES_ARRAY_DERIVS
 
-            Parametros.Param_Plot.InicializaCanais(200);
+            Parametros.Param_Plot.InicializaCanais(Parametros.Param_Plot.numAmostrasBLT);
             Parametros.Param_Plot.InicializaDerivs();
 
             #endregion
@@ -173,7 +173,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             // This is the number of frames that make up one plot window: 4 plus the 200-sample
             // frames needed to fill historyLength decimated points. For example, with fatDizim 3
             // the window is 4 + 600*3/200 = 13 frames.
-            numFramesporPLOT = 4 + (historyLength * Parametros.Param_Plot.fatDizim) / 200;
+            numFramesporPLOT = 4 + (historyLength * Parametros.Param_Plot.fatDizim) / Parametros.Param_Plot.numAmostrasBLT;
 
             txtLOG.Visible = true;
             timer1.Interval = 200;
@@ -485,7 +485,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             valorMax = -20000;
             valorMin = 20000;
 
-            for(int i = 0; i < 6; i++)
+            for(int i = 0; i < Parametros.Param_Plot.numDerivs_porTela; i++)
             {
                 Parametros.Param_Plot.labelDeriv_Perif[i] = '-'.ToString();
                 Parametros.Param_Plot.labelDeriv_Preco[i] = '-'.ToString();
@@ -511,9 +511,9 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 // notch, then 150 Hz low-pass. The channel index i keeps a separate filter history
                 // per channel, so this order and the channel numbering must not change between
                 // calls.
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < Parametros.Param_Plot.numCanais; i++)
                 {
-                    for (int j = 0; j < 200; j++)
+                    for (int j = 0; j < Parametros.Param_Plot.numAmostrasBLT; j++)
                     {
                         Parametros.Param_Plot.canalECG[i][j] = Filtros.Filtra_FIR_Notch_60(Parametros.Param_Plot.canalECG[i][j], i);
                         Parametros.Param_Plot.canalECG[i][j] = Filtros.Filtra_FIR_Notch_120(Parametros.Param_Plot.canalECG[i][j], i);
@@ -655,9 +655,9 @@ namespace Aplicativo_ECG_QUADENIA_PC
                         timer3.Enabled = true;
                     }));
 
-                    for (int i = 0; i < 8; i++)
+                    for (int i = 0; i < Parametros.Param_Plot.numCanais; i++)
                     {
-                        for (int j = 0; j < 200; j++)
+                        for (int j = 0; j < Parametros.Param_Plot.numAmostrasBLT; j++)
                         {
                             Parametros.Param_Plot.canalECG[i][j] = Filtros.Filtra_FIR_Notch_60(Parametros.Param_Plot.canalECG[i][j], i);
                             Parametros.Param_Plot.canalECG[i][j] = Filtros.Filtra_FIR_Notch_120(Parametros.Param_Plot.canalECG[i][j], i);
@@ -823,7 +823,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                             flgLeituraFrames_Liberado = false;
                             flgAguardaFim_Frames = false;
 
-                            for(int i = 0; i < 6; i++)
+                            for(int i = 0; i < Parametros.Param_Plot.numDerivs_porTela; i++)
                             {
                                 xperif_atu[i] = 0;
                                 xpreco_atu[i] = 0;
@@ -925,9 +925,9 @@ namespace Aplicativo_ECG_QUADENIA_PC
                             // The samples are interleaved by time. Sample i of channel j starts at
                             // byte (i*8 + j)*2. For example, sample 1 of channel 0 sits at bytes
                             // 16 and 17.
-                            for (int i = 0; i < 200; i++)
+                            for (int i = 0; i < Parametros.Param_Plot.numAmostrasBLT; i++)
                             {
-                                for (int j = 0; j < 8; j++)
+                                for (int j = 0; j < Parametros.Param_Plot.numCanais; j++)
                                 {
                                     valor[0] = buffer[indice++];
                                     valor[1] = buffer[indice++];
@@ -1005,16 +1005,16 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
         private void AtualizaFIFO_Derivs(float[] deriv, float[] canal)
         {
-            for (int i = 0; i < 200; i++)
+            for (int i = 0; i < Parametros.Param_Plot.numAmostrasBLT; i++)
             {
                 // Shifts the 1800-sample FIFO left by one position for every new sample, so the
                 // newest sample always ends up at index 1799. This costs 200 × 1799 moves per
                 // channel per frame.
-                for (int j = 0; j < (1800 - 1); j++)
+                for (int j = 0; j < (Parametros.Param_Plot.numPontos_ - 1); j++)
                 {
                     deriv[j] = deriv[j + 1];
                 }
-                deriv[1799] = canal[i];
+                deriv[Parametros.Param_Plot.numPontos_ - 1] = canal[i];
             }
         }
 
@@ -1549,7 +1549,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             else
             {
                 #region DEFINE AMOSTRAS PARA OS BUFFERS DO PLOT ...
-                for (int cont = 0; cont < 6; cont++)
+                for (int cont = 0; cont < Parametros.Param_Plot.numDerivs_porTela; cont++)
                 {
                     if (flgAtuPlot)
                     {
@@ -1561,7 +1561,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                         history_membros[cont][j] = Parametros.Param_Plot.derivAtual_Perif[cont][(j * Parametros.Param_Plot.fatDizim) + Parametros.Param_Plot.pontoInicio];
                     }
                 }
-                for (int cont = 0; cont < 6; cont++)
+                for (int cont = 0; cont < Parametros.Param_Plot.numDerivs_porTela; cont++)
                 {
                     if (flgAtuPlot)
                     {
@@ -1678,7 +1678,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 // 200 steps apart with fatDizim 1 give 30000*2/200 = 300.
                 Parametros.Derivacoes.BPM = (Convert.ToInt32(30000 * ((float)(contBeeps - 1) / (float)(somaPeriodos * Parametros.Param_Plot.fatDizim))));
 
-                if (Parametros.Derivacoes.BPM <= 240)
+                if (Parametros.Derivacoes.BPM <= Parametros.Derivacoes.valMax_BPM)
                 {
                     Parametros.Derivacoes.ContadorAtraso_ERRO_BPM = 0;
                     return true;
@@ -1687,7 +1687,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 {
                     // A reading above 240 is replaced by the last value until ten misses in a row.
                     // It shows "----" straight away when the previous value was already above 240.
-                    if (Parametros.Derivacoes.ContadorAtraso_ERRO_BPM++ == 10 || auxBPM > 240)
+                    if (Parametros.Derivacoes.ContadorAtraso_ERRO_BPM++ == Parametros.Derivacoes.valContAtraso_Msg_ERRO_BPM || auxBPM > Parametros.Derivacoes.valMax_BPM)
                     {
                         Parametros.Derivacoes.ContadorAtraso_ERRO_BPM = 0;
                         return false;
@@ -1701,7 +1701,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             }
             else
             {
-                if (Parametros.Derivacoes.ContadorAtraso_ERRO_BPM++ == 10)
+                if (Parametros.Derivacoes.ContadorAtraso_ERRO_BPM++ == Parametros.Derivacoes.valContAtraso_Msg_ERRO_BPM)
                 {
                     Parametros.Derivacoes.ContadorAtraso_ERRO_BPM = 0;
                     return false;
@@ -1782,7 +1782,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 lblBPM.Text = "000";
             }));
 
-            for (int cont = 0; cont < 6; cont++)
+            for (int cont = 0; cont < Parametros.Param_Plot.numDerivs_porTela; cont++)
             {
                 bmg_membros[cont].Clear(System.Drawing.Color.Black);
                 this.bmg_precord[cont].Clear(System.Drawing.Color.Black);
@@ -2030,7 +2030,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             txtLOG.Text += "\r\nAguarde Nova Coleta...";
             txtLOG.Update();
 
-            for (int cont = 0; cont < 6; cont++)
+            for (int cont = 0; cont < Parametros.Param_Plot.numDerivs_porTela; cont++)
             {
                 bmg_membros[cont]?.Dispose();
                 bm_membros[cont]?.Dispose();
