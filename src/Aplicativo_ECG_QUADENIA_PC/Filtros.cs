@@ -18,7 +18,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 // Reads the low 16 bits as signed Q15: bit 15 weighs -32768, bits 0-14 are added,
                 // then divided by 32768. Example: "C000" gives (-32768 | 16384) / 32768 = -0.5,
                 // "4000" gives 0.5. Bits above 16 are dropped.
-                fColoca = (float)(-(iColoca & 32768) | (iColoca & 32767)) / (float)32768;
+                fColoca = (float)(-(iColoca & 32768) | (iColoca & 32767)) / 32768;
                 // Order matters: "120" is tested after "60", and anything matching neither fills
                 // the 150 Hz low-pass table. More values than the chosen table holds throw
                 // IndexOutOfRangeException.

@@ -91,7 +91,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             // This maps the 599 x steps of a trace onto the picture box width. For example, 400 px
             // / 599 gives about 0.668 px per sample. It is recomputed on resize.
-            fatorCorrecaoXPlot = ((float)(pictBox11.Width)) / ((float)(599));
+            fatorCorrecaoXPlot = (float)pictBox11.Width / 599;
 
             #region CONFIGURACOES_INIC_PLOT
 
@@ -487,8 +487,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
             for(int i = 0; i < Parametros.Param_Plot.numDerivs_porTela; i++)
             {
-                Parametros.Param_Plot.labelDeriv_Perif[i] = '-'.ToString();
-                Parametros.Param_Plot.labelDeriv_Preco[i] = '-'.ToString();
+                Parametros.Param_Plot.labelDeriv_Perif[i] = "-";
+                Parametros.Param_Plot.labelDeriv_Preco[i] = "-";
             }
 
             if (LeAmostras_viaBLT())
@@ -528,7 +528,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 {
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Perif[0], Parametros.Param_Plot.canalECG[0]);
                     
-                    Parametros.Param_Plot.labelDeriv_Perif[0] = 'I'.ToString();
+                    Parametros.Param_Plot.labelDeriv_Perif[0] = "I";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Perif[0]);
                     numDERIVs_Perif++;
                     IndCalculaBeepcomPerif = 1;
@@ -537,7 +537,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 {
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Perif[1], Parametros.Param_Plot.canalECG[1]);
                     
-                    Parametros.Param_Plot.labelDeriv_Perif[1] = "II".ToString();
+                    Parametros.Param_Plot.labelDeriv_Perif[1] = "II";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Perif[1]);
                     numDERIVs_Perif++;
                     IndCalculaBeepcomPerif = 2;
@@ -547,7 +547,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     // Lead III is taken as channel 1 minus channel 0, that is II - I.
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Perif[2], DifArray(Parametros.Param_Plot.canalECG[1], Parametros.Param_Plot.canalECG[0]));
                     
-                    Parametros.Param_Plot.labelDeriv_Perif[2] = "III".ToString();
+                    Parametros.Param_Plot.labelDeriv_Perif[2] = "III";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Perif[2]);
                     numDERIVs_Perif++;
                 }
@@ -556,7 +556,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     // aVR is computed as (II - I)/2 - II, that is -(I + II)/2.
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Perif[3], DifArray(DivArray(DifArray(Parametros.Param_Plot.canalECG[1], Parametros.Param_Plot.canalECG[0]), 2), Parametros.Param_Plot.canalECG[1]));
                     
-                    Parametros.Param_Plot.labelDeriv_Perif[3] = "aVR".ToString();
+                    Parametros.Param_Plot.labelDeriv_Perif[3] = "aVR";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Perif[3]);
                     numDERIVs_Perif++;
                 }
@@ -565,7 +565,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     // aVL is computed as I - II/2.
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Perif[4], DifArray(Parametros.Param_Plot.canalECG[0], DivArray(Parametros.Param_Plot.canalECG[1], 2)));
                     
-                    Parametros.Param_Plot.labelDeriv_Perif[4] = "aVL".ToString();
+                    Parametros.Param_Plot.labelDeriv_Perif[4] = "aVL";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Perif[4]);
                     numDERIVs_Perif++;
                 }
@@ -574,7 +574,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     // aVF is computed as II - I/2.
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Perif[5], DifArray(Parametros.Param_Plot.canalECG[1], DivArray(Parametros.Param_Plot.canalECG[0], 2)));
                     
-                    Parametros.Param_Plot.labelDeriv_Perif[5] = "aVF".ToString();
+                    Parametros.Param_Plot.labelDeriv_Perif[5] = "aVF";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Perif[5]);
                     numDERIVs_Perif++;
                 }
@@ -582,7 +582,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 {
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Preco[0], Parametros.Param_Plot.canalECG[2]);
                     
-                    Parametros.Param_Plot.labelDeriv_Preco[0] = "V1".ToString();
+                    Parametros.Param_Plot.labelDeriv_Preco[0] = "V1";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Preco[0]);
                     numDERIVs_Preco++;
                     IndCalculaBeepcomPreco = 1;
@@ -591,7 +591,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 {
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Preco[1], Parametros.Param_Plot.canalECG[3]);
                     
-                    Parametros.Param_Plot.labelDeriv_Preco[1] = "V2".ToString();
+                    Parametros.Param_Plot.labelDeriv_Preco[1] = "V2";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Preco[1]);
                     numDERIVs_Preco++;
                     IndCalculaBeepcomPreco = 2;
@@ -600,7 +600,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 {
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Preco[2], Parametros.Param_Plot.canalECG[4]);
                     
-                    Parametros.Param_Plot.labelDeriv_Preco[2] = "V3".ToString();
+                    Parametros.Param_Plot.labelDeriv_Preco[2] = "V3";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Preco[2]);
                     numDERIVs_Preco++;
                     IndCalculaBeepcomPreco = 3;
@@ -609,7 +609,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 {
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Preco[3], Parametros.Param_Plot.canalECG[5]);
                     
-                    Parametros.Param_Plot.labelDeriv_Preco[3] = "V4".ToString();
+                    Parametros.Param_Plot.labelDeriv_Preco[3] = "V4";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Preco[3]);
                     numDERIVs_Preco++;
                     IndCalculaBeepcomPreco = 4;
@@ -618,7 +618,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 {
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Preco[4], Parametros.Param_Plot.canalECG[6]);
                     
-                    Parametros.Param_Plot.labelDeriv_Preco[4] = "V5".ToString();
+                    Parametros.Param_Plot.labelDeriv_Preco[4] = "V5";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Preco[4]);
                     numDERIVs_Preco++;
                     IndCalculaBeepcomPreco = 5;
@@ -627,7 +627,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 {
                     this.AtualizaFIFO_Derivs(Parametros.Param_Plot.derivAtual_Preco[5], Parametros.Param_Plot.canalECG[7]);
 
-                    Parametros.Param_Plot.labelDeriv_Preco[5] = "V6".ToString();
+                    Parametros.Param_Plot.labelDeriv_Preco[5] = "V6";
                     ObtemMinMax_Deriv(Parametros.Param_Plot.derivAtual_Preco[5]);
                     numDERIVs_Preco++;
                     IndCalculaBeepcomPreco = 6;
@@ -818,7 +818,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                         // A window ends when the frame id reaches numFramesporPLOT - 1. At that
                         // point the x cursors are reset, the plot buffers are rebuilt, and the
                         // wait starts again for a frame with id 0.
-                        if (Convert.ToInt16(valorFrameAtual) == (numFramesporPLOT - 1))
+                        if (valorFrameAtual == (numFramesporPLOT - 1))
                         {
                             flgLeituraFrames_Liberado = false;
                             flgAguardaFim_Frames = false;
@@ -931,8 +931,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                                 {
                                     valor[0] = buffer[indice++];
                                     valor[1] = buffer[indice++];
-                                    var amostra = BitConverter.ToInt16(valor, 0);
-                                    Parametros.Param_Plot.canalECG[j][i] = Convert.ToSingle(amostra);
+                                    Parametros.Param_Plot.canalECG[j][i] = Convert.ToSingle(BitConverter.ToInt16(valor, 0));
                                 }
                             }
 
@@ -1408,12 +1407,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
                             // Blanks a 2-step strip at the previous x before drawing, which erases
                             // the old sweep just ahead of the new line.
-                            Brush preto = Brushes.Black;
-
-                            bmg_membros[deriv].FillRectangle(preto, win);
+                            bmg_membros[deriv].FillRectangle(Brushes.Black, win);
 
                             xperif_atu[deriv] = xatual + 1;
-                            yperif_atu[deriv] = alturaJanela - (float)(ganho * (history_membros[deriv][xperif_atu[deriv]] + offset));
+                            yperif_atu[deriv] = alturaJanela - ganho * (history_membros[deriv][xperif_atu[deriv]] + offset);
 
                             if (derivs.Contains("II") && deriv == 1 && IndCalculaBeepcomPerif == 2)
                             {
@@ -1431,7 +1428,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                         else
                         {
                             xperif_atu[deriv] = xatual + 1;
-                            yperif_atu[deriv] = alturaJanela - (float)(ganho * (history_membros[deriv][xperif_atu[deriv]] + offset));
+                            yperif_atu[deriv] = alturaJanela - ganho * (history_membros[deriv][xperif_atu[deriv]] + offset);
 
                             if (deriv == 0)
                             {
@@ -1463,12 +1460,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
                             win.Width = 2 * fatorCorrecaoXPlot;
                             win.Height = pictBox11.Height;
 
-                            Brush preto = Brushes.Black;
-
-                            bmg_precord[deriv].FillRectangle(preto, win);
+                            bmg_precord[deriv].FillRectangle(Brushes.Black, win);
 
                             xpreco_atu[deriv] = xatual + 1;
-                            ypreco_atu[deriv] = alturaJanela - (float)(ganho * (history_precord[deriv][xpreco_atu[deriv]] + offset));
+                            ypreco_atu[deriv] = alturaJanela - ganho * (history_precord[deriv][xpreco_atu[deriv]] + offset);
 
 
                             // Precordial leads drive the beep only when no limb lead was found.
@@ -1507,7 +1502,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                         else
                         {
                             xpreco_atu[deriv] = xatual + 1;
-                            ypreco_atu[deriv] = alturaJanela - (float)(ganho * (history_precord[deriv][xpreco_atu[deriv]] + offset));
+                            ypreco_atu[deriv] = alturaJanela - ganho * (history_precord[deriv][xpreco_atu[deriv]] + offset);
 
                             if (IndCalculaBeepcomPerif == 0 && deriv == 0)
                             {
@@ -1676,7 +1671,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 // Beats per minute = 60 / (average interval in seconds). Each history step is
                 // fatDizim samples, and 30000 stands for 60 × 500 samples/s. For example, 3 beats
                 // 200 steps apart with fatDizim 1 give 30000*2/200 = 300.
-                Parametros.Derivacoes.BPM = (Convert.ToInt32(30000 * ((float)(contBeeps - 1) / (float)(somaPeriodos * Parametros.Param_Plot.fatDizim))));
+                Parametros.Derivacoes.BPM = Convert.ToInt32(30000 * ((float)(contBeeps - 1) / (somaPeriodos * Parametros.Param_Plot.fatDizim)));
 
                 if (Parametros.Derivacoes.BPM <= Parametros.Derivacoes.valMax_BPM)
                 {
@@ -1975,12 +1970,12 @@ namespace Aplicativo_ECG_QUADENIA_PC
 
         private void resizeControl(Rectangle originalControlRect, Control control)
         {
-            float percentWidth = (float)this.Width / (float)formOriginalSize.Width;
-            float percentHeight =(float)this.Height / (float)formOriginalSize.Height;
+            float percentWidth = (float)this.Width / formOriginalSize.Width;
+            float percentHeight =(float)this.Height / formOriginalSize.Height;
 
             // Fonts are scaled from their current size, so their factor is the one to the
             // previous size.
-            fatorEscala = (float)this.Width / (float)formTamanhoAnterior.Width;
+            fatorEscala = (float)this.Width / formTamanhoAnterior.Width;
 
             int newX = (int)(originalControlRect.X * percentWidth);
             int newY = (int)(originalControlRect.Y * percentHeight);
@@ -2013,7 +2008,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 ResizeFont(Controls, fatorEscala);
                 formTamanhoAnterior = Size;
 
-                fatorCorrecaoXPlot = ((float)(pictBox11.Width)) / ((float)(599));
+                fatorCorrecaoXPlot = (float)pictBox11.Width / 599;
                 alturaJanela = pictBox11.Height;
                 // Solicita apagamento de tela ...
                 flgAguardaFim_Frames = true;

@@ -103,20 +103,20 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 // Convert.ToUInt16 throws OverflowException for a negative coordinate or one above
                 // 65535.
                 _Lines.Add(new Line(new Point(0,
-                                              (int)Convert.ToUInt16(i * height_Grid)),
+                                              Convert.ToUInt16(i * height_Grid)),
                                               new Point(pictBox_Deriv_I.Width,
-                                              (int)Convert.ToUInt16(i * height_Grid))));
+                                              Convert.ToUInt16(i * height_Grid))));
 
                 _Lines_Ritmo.Add(new Line(new Point(0,
-                                                   (int)Convert.ToUInt16(i * height_Grid)),
+                                                   Convert.ToUInt16(i * height_Grid)),
                                                    new Point(pictBox_Deriv_Ritmo.Width,
-                                                   (int)Convert.ToUInt16(i * height_Grid))));
+                                                   Convert.ToUInt16(i * height_Grid))));
             }
 
             for (int i = 1; i <= numDivVert_Grid; i++)
             {
-                _Lines.Add(new Line(new Point((int)Convert.ToUInt16(i * width_Grid), 0),
-                                              new Point((int)Convert.ToUInt16(i * width_Grid),
+                _Lines.Add(new Line(new Point(Convert.ToUInt16(i * width_Grid), 0),
+                                              new Point(Convert.ToUInt16(i * width_Grid),
                                               pictBox_Deriv_I.Height)));
             }
 
@@ -124,8 +124,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
             // the count is 88, the loop draws 90 lines.
             for (int i = 1; i <= (numDivVert_Grid_Ritmo + deltaRitmo); i++)
             {
-                _Lines_Ritmo.Add(new Line(new Point((int)Convert.ToUInt16(i * width_Grid_Ritmo), 0),
-                                                   new Point((int)Convert.ToUInt16(i * width_Grid_Ritmo),
+                _Lines_Ritmo.Add(new Line(new Point(Convert.ToUInt16(i * width_Grid_Ritmo), 0),
+                                                   new Point(Convert.ToUInt16(i * width_Grid_Ritmo),
                                                    pictBox_Deriv_Ritmo.Height)));
             }
 
@@ -172,7 +172,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             formOriginalSize = this.Size;
             // Pixels per sample on a short panel: 304 / 400 = 0.76. The rhythm strip reuses this
             // factor, so its 1600 samples span 1216 px, roughly its full 1221 px width.
-            fatorCorrecaoXPlot = (float)pictBox_Deriv_I.Width / (float)numAmostras_porDerviv_Coleta;
+            fatorCorrecaoXPlot = (float)pictBox_Deriv_I.Width / numAmostras_porDerviv_Coleta;
             // Until this flag is set, Form3_Resize does nothing. This keeps resizes that happen
             // during construction from using empty arrays.
             flgFormCarregado = true;
@@ -726,10 +726,10 @@ namespace Aplicativo_ECG_QUADENIA_PC
         private void resizeControl(Rectangle originalControlRect, Control control)
         {
             // Calc scale difference between the current dimensions and the original dimensions
-            float fatorEscalaLargura = ((float)this.Width / (float)formOriginalSize.Width);
+            float fatorEscalaLargura = ((float)this.Width / formOriginalSize.Width);
             // Height is scaled on its own ratio, so the aspect ratio follows the window instead of
             // being preserved.
-            float fatorEscalaAltura = ((float)this.Height / (float)formOriginalSize.Height);
+            float fatorEscalaAltura = ((float)this.Height / formOriginalSize.Height);
 
             // Only the width ratio is kept. It drives font scaling.
             fatorEscala = fatorEscalaLargura;
@@ -758,7 +758,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
             {
                 // The ratio of this resize picks the grid: 1 or less selects the denser 22/88 grid
                 // plus 2 extra rhythm lines.
-                if ((float)this.Width / (float)formOriginalSize.Width <= 1.0)
+                if ((float)this.Width / formOriginalSize.Width <= 1.0)
                 {
                     numDivVert_Grid = 22;
                     numDivVert_Grid_Ritmo = 88;
@@ -803,7 +803,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 // The current size becomes the new baseline, so the next ratio is measured from
                 // here.
                 formOriginalSize = this.Size;
-                fatorCorrecaoXPlot = (float)pictBox_Deriv_I.Width / (float)numAmostras_porDerviv_Coleta;
+                fatorCorrecaoXPlot = (float)pictBox_Deriv_I.Width / numAmostras_porDerviv_Coleta;
 
                 index_deriv = 0;   
                 // Re-running the load step rebuilds the grid lines for the new panel sizes and

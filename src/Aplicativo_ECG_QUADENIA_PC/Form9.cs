@@ -180,20 +180,16 @@ namespace Aplicativo_ECG_QUADENIA_PC
             // The trace goes into an off-screen bitmap that is copied over the grid in one
             // DrawImage call at the end; a new bitmap and pen are made on every paint, the pen
             // released at the end.
-            float _resultado_X = 0;
             float _resultado_Y = 0;
 
             float xAnterior = 0; // variável auxiliar para o eixo X 
             float xAtual = 0; // variável auxiliar para o eixo X 
             float yAnterior = 0; // variável auxiliar para o eixo Y
-            float yAtual = 0; // variável auxiliar para o eixo Y
 
             // The loop runs 601 times (0 through 600), so deriv must hold at least 601 samples;
             // the BPM pass in Form9_Load reads only the first 600.
             for (int amostra = 0; amostra <= Parametros.BLT_MiviBex.numAmostrasDerivEspec; amostra++)  // no total são 600 pontos armazenados para 
             {                                                 // plot na pictBox 'pictBox_Deriv_Especif'
-                _resultado_X = amostra;  // valor do eixo 'x'
-
                 // calculo do eixo 'y' centralizado na altura do objeto
                 _resultado_Y = ( _eixoY_Altura - 
                                 ( Parametros.BLT_MiviBex.ganho * 
@@ -211,12 +207,11 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 // Maps sample index onto the picture box width: with the designer width of 600 the
                 // factor is 1.0, so sample 300 lands at x = 300; after widening to 900 the factor
                 // is 1.5 and it lands at x = 450.
-                xAtual = _resultado_X * fatorCorrecaoXPlot;
-                yAtual = _resultado_Y;
+                xAtual = amostra * fatorCorrecaoXPlot;
 
                 // desenha os pontos do eixo X e Y de acordo com o ID da derivação ... amostra  A PARTIR DA POSIÇÃO ATUAL
                 deriv_Ig.DrawLine(penECG, xAnterior, yAnterior,   // posição anterior
-                                          xAtual, yAtual);  // posição atual -> conforme a escala e o 'offset'
+                                          xAtual, _resultado_Y);  // posição atual -> conforme a escala e o 'offset'
 
                 // guarda o valor do resultado para o eixo Y(anterior)
                 xAnterior = xAtual;

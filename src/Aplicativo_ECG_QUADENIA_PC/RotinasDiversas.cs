@@ -79,20 +79,16 @@ namespace Aplicativo_ECG_QUADENIA_PC
             }
 
             //Executando derivações
-            float derivT = 0, derivV4 = 0;
-            
             // Example with canalECG[0] = 100 and [1] = 300: lead 0 = 200, lead 1 = 200 / 2 - 300 =
             // -200. Leads 2 and 3 take canalECG[0] and [1] minus half of the other channel: aVL =
             // I - II/2 and aVF = II - I/2, as in Form1.
             for (int indice = 0; indice < numAmostras; ++indice)
             {
                 Parametros.BLT_MiviBex.derivECG[0][indice] = (Parametros.Param_Plot.canalECG[1][indice] - Parametros.Param_Plot.canalECG[0][indice]);
-                derivT = Parametros.BLT_MiviBex.derivECG[0][indice];
 
-                Parametros.BLT_MiviBex.derivECG[1][indice] = (derivT / 2 - Parametros.Param_Plot.canalECG[1][indice]);
+                Parametros.BLT_MiviBex.derivECG[1][indice] = (Parametros.BLT_MiviBex.derivECG[0][indice] / 2 - Parametros.Param_Plot.canalECG[1][indice]);
 
-                derivV4 = Parametros.Param_Plot.canalECG[0][indice] - Parametros.Param_Plot.canalECG[1][indice] / 2;
-                Parametros.BLT_MiviBex.derivECG[2][indice] = derivV4;
+                Parametros.BLT_MiviBex.derivECG[2][indice] = Parametros.Param_Plot.canalECG[0][indice] - Parametros.Param_Plot.canalECG[1][indice] / 2;
 
                 Parametros.BLT_MiviBex.derivECG[3][indice] = Parametros.Param_Plot.canalECG[1][indice] - Parametros.Param_Plot.canalECG[0][indice] / 2;
             }
@@ -293,9 +289,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
         /// </summary>
         public static bool calculaBPSDeriv(int somaPeriodos, int contBeeps)
         {
-            bool cond = false;
             int auxBPM = Parametros.Derivacoes.BPM;
-            float valmax = Parametros.BLT_MiviBex.valorMax;
             if (somaPeriodos > 0)
             {
                 Parametros.Derivacoes.BPM = Convert.ToInt32((30000f * (contBeeps - 1)) / (somaPeriodos * Parametros.Param_Plot.fatDizim));
@@ -309,7 +303,7 @@ namespace Aplicativo_ECG_QUADENIA_PC
                     return true;                    
                 }
             }
-            return cond;
+            return false;
         }
 
         /// <summary>
