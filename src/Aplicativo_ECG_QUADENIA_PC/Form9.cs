@@ -301,8 +301,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
         }
 
         /// <summary>
-        /// This is the handler wired to the SALVAR button in the designer; it has the same body as
-        /// btn_SalvarPDF_Click.
+        /// This is the handler wired to the SALVAR button in the designer; btn_SalvarPDF_Click, an
+        /// earlier form of it, is wired to nothing.
         /// </summary>
         private void btn_SalvarPDF_Click_2(object sender, EventArgs e)
         {
@@ -475,9 +475,8 @@ namespace Aplicativo_ECG_QUADENIA_PC
                 // fatorEscala holds only the horizontal ratio, so fonts follow width changes and
                 // ignore height changes.
                 ResizeFont(Controls, fatorEscala);
-                // Stored rectangles are not refreshed while the base size moves on, so a second
-                // resize scales the designer rectangles by the ratio to the previous size, not to
-                // the designer size.
+                // Form9_Load below captures the rectangles again, so the next resize scales the
+                // current layout by the ratio to this size.
                 formOriginalSize = Size;
                 fatorCorrecaoXPlot = ((float)pictBox_Deriv_Especif.Width / Parametros.BLT_MiviBex.numAmostrasDerivEspec);
                 
